@@ -1,0 +1,4 @@
+using Xunit;
+
+// WinForms under mono: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
