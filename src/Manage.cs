@@ -347,7 +347,7 @@ namespace Sto_Move_Zarlaga
             #region BaseEdit of bteFromWH
             bteFromWH._moduleName = "DataView";
             bteFromWH._sSQL = "SELECT " +
-            "B.ID AS ID, B.inventory_code AS 'Код', B.inventory_name AS 'Нэр', B.warehouse_from_id " +
+            "B.ID AS ID, B.inventory_code AS 'Код', B.inventory_name AS 'Нэр', B.warehouse_from_id, B.isPreRequisite, B.isLinRequisite, B.isCensored, B.isEngineer, B.isAccounter, B.IsHRAuto, B.IsPost, B.IsNoNegative " + //TEMPFLAGS
             "FROM Sto_Shaardah B LEFT OUTER JOIN " +
             "Sto_StorageActive AS A ON B.ID = A.Shaardah_id WHERE     (A.User_id = " + PluginInterface.FormPlugin.UserID.ToString() + ") AND (B.[state] = 1)";
             bteFromWH._sViewValue = "col_name";
@@ -495,7 +495,7 @@ namespace Sto_Move_Zarlaga
                     DataRow[] drs = bteFromWH.ds.Tables[0].Select("id = " + DefaultSettings.active_warehouse_id.ToString());
                     if (drs.Length > 0)
                     {
-                        bteFromWH._choosed_id = Convert.ToInt32(drs[0]["prod_id"]);
+                        bteFromWH._choosed_id = Convert.ToInt32(drs[0]["ID"]);
                     }
                 }
 
@@ -907,6 +907,7 @@ namespace Sto_Move_Zarlaga
         {
             SqlCommand sqlCmd = new SqlCommand(string.Empty, Conn);
             sqlCmd.Transaction = trn;
+            sqlCmd.CommandType = CommandType.StoredProcedure;
             if (full_id == string.Empty)
             {
                 sqlCmd.CommandText = "Sto_ZarlagaHeader_Insert";
@@ -998,6 +999,7 @@ namespace Sto_Move_Zarlaga
             sqlCmd.CommandTimeout = 600;
             sqlCmd.Transaction = trn;
             sqlCmd.CommandText = "Sto_Move_Line_RemoveNotExists";
+            sqlCmd.CommandType = CommandType.StoredProcedure;
             sqlCmd.Parameters.Add("@data_id", SqlDbType.NVarChar, 200).Value = full_id;
             sqlCmd.Parameters.Add("@User_id", SqlDbType.Int).Value = UserID;
             try
@@ -1028,6 +1030,7 @@ namespace Sto_Move_Zarlaga
         private bool CreateAccMove(SqlTransaction transactionName)
         {
             SqlCommand cmd = new SqlCommand("Sto_Move_Position_BudgetManageByMonth", Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.CommandTimeout = 600;
             cmd.Transaction = transactionName;
             cmd.Parameters.Add("@data_id", SqlDbType.NVarChar, 200).Value = full_id;
@@ -1074,6 +1077,7 @@ namespace Sto_Move_Zarlaga
             SqlCommand sqlCmd = new SqlCommand(string.Empty, Conn);
             sqlCmd.Transaction = trn;
             sqlCmd.CommandText = "Sto_Zarlaga_InountCreateCheck";
+            sqlCmd.CommandType = CommandType.StoredProcedure;
             sqlCmd.Parameters.Add("@data_id", SqlDbType.NVarChar, 200).Value = full_id;
             sqlCmd.Parameters.Add("@User_id", SqlDbType.Int).Value = UserID;
             try
@@ -1120,6 +1124,7 @@ namespace Sto_Move_Zarlaga
             }
 
             SqlCommand sqlCmd = new SqlCommand("Sto_Zarlaga_UpCreateCheck", Conn);
+            sqlCmd.CommandType = CommandType.StoredProcedure;
             sqlCmd.Transaction = trn;
             sqlCmd.Parameters.Add("@data_id", SqlDbType.NVarChar, 200).Value = full_id;
             sqlCmd.Parameters.Add("@User_id", SqlDbType.Int).Value = UserID;
@@ -1249,6 +1254,39 @@ namespace Sto_Move_Zarlaga
             }
         }
 
+        /// <summary>
+        /// Runs the named procedure that adds lines for this document (or, unsaved, for this
+        /// session's draft), in the same keys LoadTable reads them by.
+        /// </summary>
+        private void AddLinesProcess(string sProcName)
+        {
+            SqlCommand sqlCmd = new SqlCommand(sProcName, Conn);
+            sqlCmd.CommandType = CommandType.StoredProcedure;
+            sqlCmd.Parameters.Add("@data_id", SqlDbType.NVarChar, 200).Value = full_id == string.Empty ? (object)DBNull.Value : full_id;
+            sqlCmd.Parameters.Add("@systemdate", SqlDbType.DateTime).Value = systemdate;
+            sqlCmd.Parameters.Add("@User_id", SqlDbType.Int).Value = UserID;
+            sqlCmd.Parameters.Add("@bteFromWH", SqlDbType.Int).Value = bteFromWH._choosed_id;
+            try
+            {
+                sqlCmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                sqlCmd.Parameters.Clear();
+                sqlCmd.Dispose();
+                SetOrShowErrMsg("Гүйлгээ нэмж чадсангүй. " + ex.Message);
+                return;
+            }
+            sqlCmd.Parameters.Clear();
+            sqlCmd.Dispose();
+            IsDBChanged = true;
+        }
+
+        private void AddLinesSucceeded()
+        {
+            LoadTable();
+        }
+
         #endregion ButtonEdit Events
 
 
@@ -1347,6 +1385,7 @@ namespace Sto_Move_Zarlaga
             }
 
             var sqlCmd = new SqlCommand("Sto_Zaraga_Delete", Conn);
+            sqlCmd.CommandType = CommandType.StoredProcedure;
             sqlCmd.Parameters.Add("@ID", SqlDbType.Int).Value = id;
             sqlCmd.Parameters.Add("@data_id", SqlDbType.NVarChar, 200).Value = full_id;
             sqlCmd.Parameters.Add("@User_id", SqlDbType.Int).Value = UserID;
@@ -1777,6 +1816,7 @@ namespace Sto_Move_Zarlaga
             }
 
             SqlCommand sqlCmd = new SqlCommand("Sto_OnAddShaardahForZarlaga_InCorrect", Conn);
+            sqlCmd.CommandType = CommandType.StoredProcedure;
             sqlCmd.Parameters.Add("@shaardah_id", SqlDbType.Int).Value = bteShaardah._choosed_id;
             sqlCmd.Parameters.Add("@User_id", SqlDbType.Int).Value = UserID;
             sqlCmd.Parameters.Add("@systemdate", SqlDbType.DateTime).Value = systemdate;

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using PluginInterface;
@@ -11,68 +13,68 @@ namespace Sto_Move_Zarlaga
     public partial class PMain : FormPlugin
     {
         /// <summary>
-        /// This loads period totals for the user into table jy and binds them to grid ml.
+        /// This loads period totals for the user into table table4 and binds them to grid gridControl4.
         /// </summary>
         private void barEditItem29_EditValueChanged(object sender, ItemClickEventArgs e)
         {
             // The parameters are added to DBRes before Fill, which runs the stored procedure with
             // them. Keep every AddParam above the Fill call.
-            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = my.EditValue;
-            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = na.EditValue;
+            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem5.EditValue;
+            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem6.EditValue;
             DBRes.AddParam(new SqlParameter("@UserID", SqlDbType.Int)).Value = UserID;
 
-            // The table name jy ties this grid to its print handler, which looks the table up in
+            // The table name table4 ties this grid to its print handler, which looks the table up in
             // ds by the same name. Both places must use the same name.
-            DBRes.Fill(ds, "zsp_rep_MoveStoPricesTotal_Sel", jy, CommandType.StoredProcedure);
-            this.ml.DataSource = ds.Tables[jy];
+            DBRes.Fill(ds, "zsp_rep_MoveStoPricesTotal_Sel", table4, CommandType.StoredProcedure);
+            this.gridControl4.DataSource = ds.Tables[table4];
         }
 
         private void spZsp_Move_barButton_Click(object sender, ItemClickEventArgs e)
         {
-            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = nq.EditValue;
-            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = ns.EditValue;
-            DBRes.AddParam(new SqlParameter("@fromWarehouse", SqlDbType.Int)).Value = pq.EditValue;
+            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem7.EditValue;
+            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem8.EditValue;
+            DBRes.AddParam(new SqlParameter("@fromWarehouse", SqlDbType.Int)).Value = barEditItem12.EditValue;
             // A partner value found in NULL, or a negative id, is sent as SQL NULL instead of an
             // id. NULL.Contains is checked first, so Convert.ToInt32 is never reached for those
             // values.
-            if (NULL.Contains(qs.EditValue) || Convert.ToInt32(qs.EditValue) < 0)
+            if (NULL.Contains(barEditItem16.EditValue) || Convert.ToInt32(barEditItem16.EditValue) < 0)
                 DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = DBNull.Value;
             else
-                DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = qs.EditValue;
+                DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = barEditItem16.EditValue;
 
             DBRes.AddParam(new SqlParameter("@UserID", SqlDbType.Int)).Value = UserID;
 
-            DBRes.Fill(ds, "zsp_rep_Move_Pricesum_Sel", jz, CommandType.StoredProcedure);
-            this.nx.DataSource = ds.Tables[jz];
+            DBRes.Fill(ds, "zsp_rep_Move_Pricesum_Sel", table5, CommandType.StoredProcedure);
+            this.gridControl5.DataSource = ds.Tables[table5];
         }
         private void barEditItem13_EditValueChanged(object sender, ItemClickEventArgs e)
         {
-            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = pe.EditValue;
-            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = pg.EditValue;
+            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem9.EditValue;
+            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem10.EditValue;
             // The partner value goes to the procedure as it is, without the null or negative check
             // that the two warehouse reports use.
-            DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = pj.EditValue;
+            DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = barEditItem11.EditValue;
             DBRes.AddParam(new SqlParameter("@UserID", SqlDbType.Int)).Value = UserID;
 
-            DBRes.Fill(ds, "zsp_rep_MoveValuePriceBySupplier", ka, CommandType.StoredProcedure);
-            this.ok.DataSource = ds.Tables[ka];
+            DBRes.Fill(ds, "zsp_rep_MoveValuePriceBySupplier", table6, CommandType.StoredProcedure);
+            this.gridControl6.DataSource = ds.Tables[table6];
         }
 
         private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = py.EditValue;
-            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = qa.EditValue;
-            DBRes.AddParam(new SqlParameter("@fromWarehouse", SqlDbType.Int)).Value = qc.EditValue;
+            DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem13.EditValue;
+            DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem14.EditValue;
+            DBRes.AddParam(new SqlParameter("@fromWarehouse", SqlDbType.Int)).Value = barEditItem15.EditValue;
 
-            if (NULL.Contains(qu.EditValue) || Convert.ToInt32(qu.EditValue) < 0)
+            if (NULL.Contains(barEditItem17.EditValue) || Convert.ToInt32(barEditItem17.EditValue) < 0)
                 DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = DBNull.Value;
             else
-                DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = qu.EditValue;
+                DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = barEditItem17.EditValue;
 
             DBRes.AddParam(new SqlParameter("@UserID", SqlDbType.Int)).Value = UserID;
 
-            DBRes.Fill(ds, "zsp_rep_MoveStoPriceSumTotal_Sel3", kb, CommandType.StoredProcedure);
-            this.qh.DataSource = ds.Tables[kb];
+            DBRes.Fill(ds, "zsp_rep_MoveStoPriceSumTotal_Sel3", table7, CommandType.StoredProcedure);
+            this.gridControl7.DataSource = ds.Tables[table7];
         }
 
         /// <summary>
@@ -95,7 +97,7 @@ namespace Sto_Move_Zarlaga
                 {
                     // The export writes to the file name from the dialog. savePath holds the same
                     // name so the file can be opened afterwards.
-                    tu.ExportToXlsx(fdlg.FileName);
+                    bandedGridView3.ExportToXlsx(fdlg.FileName);
                 }
                 catch (System.IO.IOException ex)
                 {
@@ -129,7 +131,7 @@ namespace Sto_Move_Zarlaga
                 savePath = fdlg.FileName;
                 try
                 {
-                    rc.ExportToXlsx(fdlg.FileName);
+                    bandedGridView2.ExportToXlsx(fdlg.FileName);
                 }
                 catch (System.IO.IOException ex)
                 {
@@ -159,7 +161,7 @@ namespace Sto_Move_Zarlaga
                 savePath = fdlg.FileName;
                 try
                 {
-                    mm.ExportToXlsx(fdlg.FileName);
+                    gridView1.ExportToXlsx(fdlg.FileName);
                 }
                 catch (System.IO.IOException ex)
                 {
@@ -189,7 +191,7 @@ namespace Sto_Move_Zarlaga
                 savePath = fdlg.FileName;
                 try
                 {
-                    ny.ExportToXlsx(fdlg.FileName);
+                    gridView2.ExportToXlsx(fdlg.FileName);
                 }
                 catch (System.IO.IOException ex)
                 {
@@ -219,7 +221,7 @@ namespace Sto_Move_Zarlaga
                 savePath = fdlg.FileName;
                 try
                 {
-                    ol.ExportToXlsx(fdlg.FileName);
+                    gridView3.ExportToXlsx(fdlg.FileName);
                 }
                 catch (System.IO.IOException ex)
                 {
@@ -249,7 +251,7 @@ namespace Sto_Move_Zarlaga
                 savePath = fdlg.FileName;
                 try
                 {
-                    qi.ExportToXlsx(fdlg.FileName);
+                    gridView4.ExportToXlsx(fdlg.FileName);
                 }
                 catch (System.IO.IOException ex)
                 {
@@ -268,9 +270,9 @@ namespace Sto_Move_Zarlaga
 
         private void barButtonItem12_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // This only checks that the load for this grid has run once and created table jy. An
+            // This only checks that the load for this grid has run once and created table table4. An
             // empty result table still passes, and the report is shown with no rows.
-            if (ds.Tables.IndexOf(jy) < 0)
+            if (ds.Tables.IndexOf(table4) < 0)
             {
                 MessageBox.Show("Хэвлэх хэсэг хоосон байна.");
                 return;
@@ -279,17 +281,17 @@ namespace Sto_Move_Zarlaga
             // Both editor values are formatted as year-month-day and joined by " -". An empty
             // editor gives an empty part.
             _report.lbDate.Text = string.Format("Огноо: {0:yyyy-MM-dd} -{1:yyyy-MM-dd}",
-                my.EditValue, na.EditValue);
+                barEditItem5.EditValue, barEditItem6.EditValue);
             // The report gets its own copy, so reloading the grid later into the same table does
             // not change a report that is already open.
-            _report.dt = ds.Tables[jy].Copy();
+            _report.dt = ds.Tables[table4].Copy();
 
             ShowPrint(_report);
         }
 
         private void barButtonItem14_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (ds.Tables.IndexOf(jz) < 0)
+            if (ds.Tables.IndexOf(table5) < 0)
             {
                 MessageBox.Show("Хэвлэх хэсэг хоосон байна.");
                 return;
@@ -298,22 +300,22 @@ namespace Sto_Move_Zarlaga
             repTotal1 _report = new repTotal1();
 
             _report.lbDate.Text = string.Format("Огноо: {0:yyyy-MM-dd} -{1:yyyy-MM-dd}",
-                nq.EditValue, ns.EditValue);
-            _report.dt = ds.Tables[jz].Copy();
+                barEditItem7.EditValue, barEditItem8.EditValue);
+            _report.dt = ds.Tables[table5].Copy();
 
             // GetDisplayText prints the warehouse text shown in the editor, not the id that was
             // sent to the procedure.
-            _report.lbFromWarehouse.Text = pq.Edit.GetDisplayText(pq.EditValue);
+            _report.lbFromWarehouse.Text = barEditItem12.Edit.GetDisplayText(barEditItem12.EditValue);
             // The partner label uses the same editor value that the load checked, so an empty
             // partner prints whatever text the editor shows for it.
-            _report.lbPartner.Text = qs.Edit.GetDisplayText(qs.EditValue);
+            _report.lbPartner.Text = barEditItem16.Edit.GetDisplayText(barEditItem16.EditValue);
 
             ShowPrint(_report);
         }
 
         private void barButtonItem15_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (ds.Tables.IndexOf(ka) < 0)
+            if (ds.Tables.IndexOf(table6) < 0)
             {
                 MessageBox.Show("Хэвлэх хэсэг хоосон байна.");
                 return;
@@ -321,15 +323,15 @@ namespace Sto_Move_Zarlaga
             repTotal2 _report = new repTotal2();
 
             _report.lbDate.Text = string.Format("Огноо: {0:yyyy-MM-dd} -{1:yyyy-MM-dd}",
-                pe.EditValue, pg.EditValue);
-            _report.dt = ds.Tables[ka].Copy();
+                barEditItem9.EditValue, barEditItem10.EditValue);
+            _report.dt = ds.Tables[table6].Copy();
 
             ShowPrint(_report);
         }
 
         private void barButtonItem16_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (ds.Tables.IndexOf(kb) < 0)
+            if (ds.Tables.IndexOf(table7) < 0)
             {
                 MessageBox.Show("Хэвлэх хэсэг хоосон байна.");
                 return;
@@ -337,21 +339,95 @@ namespace Sto_Move_Zarlaga
             repTotal3 _report = new repTotal3();
 
             _report.lbDate.Text = string.Format("Огноо: {0:yyyy-MM-dd} -{1:yyyy-MM-dd}",
-                py.EditValue, qa.EditValue);
-            _report.dt = ds.Tables[kb].Copy();
+                barEditItem13.EditValue, barEditItem14.EditValue);
+            _report.dt = ds.Tables[table7].Copy();
 
-            _report.lbFromWarehouse.Text = qc.Edit.GetDisplayText(qc.EditValue);
+            _report.lbFromWarehouse.Text = barEditItem15.Edit.GetDisplayText(barEditItem15.EditValue);
 
             ShowPrint(_report);
         }
 
+        /// <summary>
+        /// Shared RowCellStyle handler for every grid view wired in the constructor. The view runs
+        /// it once per visible cell on each repaint, so it must stay cheap and must not change grid
+        /// data. Selection colouring is checked first and ends the method, so a selected cell is
+        /// always blue with white text, even when it would otherwise turn green.
+        /// </summary>
+        private void gridView1_RowCellStyle(object e, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs @as)
+        {
+            // The sender is cast with "as", so a sender that is not a GridView gives null and the
+            // next line throws a NullReferenceException. BandedGridView derives from GridView, so
+            // both banded views wired here pass this cast like the plain grid views.
+            DevExpress.XtraGrid.Views.Grid.GridView by = e as DevExpress.XtraGrid.Views.Grid.GridView;
+            // IsCellSelected reports per-cell selection. A row that is only focused does not count
+            // unless its cell is also in the selection.
+            if (by.IsCellSelected(@as.RowHandle, @as.Column))
+            {
+                @as.Appearance.BackColor = Color.Blue;
+                @as.Appearance.ForeColor = Color.White;
+                // This early return is what gives selection priority. Without it, a selected
+                // org_tophead cell on an active row would be repainted light green and lose its
+                // blue highlight.
+                return;
+            }
+            // The order of the three tests matters because && stops at the first false one. The
+            // raw Is_Active value is checked against NULL before Convert.ToBoolean sees it.
+            // Convert.ToBoolean throws on DBNull.Value and on strings other than "True" or
+            // "False", and returns false for a plain null. Any other value reaching it must be
+            // convertible, or painting the cell throws. The column name test comes last, so the
+            // Is_Active value is read twice for every cell, not just org_tophead cells.
+            if (NULL.Contains(by.GetRowCellValue(@as.RowHandle, "Is_Active")) == false && Convert.ToBoolean(by.GetRowCellValue(@as.RowHandle, "Is_Active")) &&
+                @as.Column.FieldName == "org_tophead")
+            {
+                // Only the background changes here. The foreground keeps the view's default, so
+                // the text colour of active organisation cells is whatever the grid normally
+                // draws. Cells in other columns, and org_tophead cells on rows that are inactive
+                // or have no usable Is_Active value, keep their default appearance.
+                @as.Appearance.BackColor = Color.LightGreen;
+            }
+        }
+
+        /// <summary>
+        /// Ctrl+C or Ctrl+Insert copies the selected cells of any wired view: tabs between cells,
+        /// CRLF between rows, as the document form's grid does.
+        /// </summary>
+        private void gridView1_KeyDown(object sender, KeyEventArgs e)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
+            if (e.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.Insert) && view.IsEditing == false)
+            {
+                Clipboard.SetDataObject(string.Join("\r\n", view.GetSelectedRows().Select(h =>
+                    string.Join("\t", view.GetSelectedCells(h).Select(c => view.GetRowCellDisplayText(h, c))))));
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Serves bandedGridView3's focus change and gridControl2's double-click. Tab 1 has no load,
+        /// so there is no row to act on.
+        /// </summary>
+        private void gridView1_FocusedRowChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The warehouse and partner lookups get their lists once, when the window opens.
+        /// </summary>
+        private void PMain_Load(object sender, EventArgs e)
+        {
+            DBRes.Fill(ds, "SELECT id, inventory_code, inventory_name FROM Sto_Shaardah ORDER BY inventory_name", "Sto_Shaardah");
+            DBRes.Fill(ds, "SELECT id, code, name FROM Customer ORDER BY name", "Customer");
+            repositoryItemLookUpEdit2.DataSource = repositoryItemLookUpEdit3.DataSource = ds.Tables["Sto_Shaardah"];
+            repositoryItemLookUpEdit1.DataSource = repositoryItemLookUpEdit4.DataSource = repositoryItemLookUpEdit5.DataSource = ds.Tables["Customer"];
+        }
+
         protected override void Dispose(bool disposing)
         {
-            // ke is disposed only on an explicit dispose, not when called from a finalizer. The
+            // components is disposed only on an explicit dispose, not when called from a finalizer. The
             // base form then disposes its own components.
-            if (disposing && (ke != null))
+            if (disposing && (components != null))
             {
-                ke.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -399,45 +399,5 @@ namespace Sto_Move_Zarlaga
             gridView6.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gridView_RowCellStyle);
             gridView6.KeyDown += new KeyEventHandler(gridView_KeyDown);
         }
-        
-        /// <summary>
-        /// Shared RowCellStyle handler for every grid view wired in the constructor. The view runs
-        /// it once per visible cell on each repaint, so it must stay cheap and must not change grid
-        /// data. Selection colouring is checked first and ends the method, so a selected cell is
-        /// always blue with white text, even when it would otherwise turn green.
-        /// </summary>
-        private void gridView_RowCellStyle(object e, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs @as)
-        {
-            // The sender is cast with "as", so a sender that is not a GridView gives null and the
-            // next line throws a NullReferenceException. BandedGridView derives from GridView, so
-            // both banded views wired here pass this cast like the plain grid views.
-            DevExpress.XtraGrid.Views.Grid.GridView by = e as DevExpress.XtraGrid.Views.Grid.GridView;
-            // IsCellSelected reports per-cell selection. A row that is only focused does not count
-            // unless its cell is also in the selection.
-            if (by.IsCellSelected(@as.RowHandle, @as.Column))
-            {
-                @as.Appearance.BackColor = Color.Blue;
-                @as.Appearance.ForeColor = Color.White;
-                // This early return is what gives selection priority. Without it, a selected
-                // org_tophead cell on an active row would be repainted light green and lose its
-                // blue highlight.
-                return;
-            }
-            // The order of the three tests matters because && stops at the first false one. The
-            // raw Is_Active value is checked against NULL before Convert.ToBoolean sees it.
-            // Convert.ToBoolean throws on DBNull.Value and on strings other than "True" or
-            // "False", and returns false for a plain null. Any other value reaching it must be
-            // convertible, or painting the cell throws. The column name test comes last, so the
-            // Is_Active value is read twice for every cell, not just org_tophead cells.
-            if (NULL.Contains(by.GetRowCellValue(@as.RowHandle, "Is_Active")) == false && Convert.ToBoolean(by.GetRowCellValue(@as.RowHandle, "Is_Active")) &&
-                @as.Column.FieldName == "org_tophead")
-            {
-                // Only the background changes here. The foreground keeps the view's default, so
-                // the text colour of active organisation cells is whatever the grid normally
-                // draws. Cells in other columns, and org_tophead cells on rows that are inactive
-                // or have no usable Is_Active value, keep their default appearance.
-                @as.Appearance.BackColor = Color.LightGreen;
-            }
-        }
     }
 }
