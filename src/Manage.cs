@@ -347,7 +347,7 @@ namespace Sto_Move_Zarlaga
             #region BaseEdit of bteFromWH
             bteFromWH._moduleName = "DataView";
             bteFromWH._sSQL = "SELECT " +
-            "B.ID AS ID, B.inventory_code AS 'Код', B.inventory_name AS 'Нэр', B.warehouse_from_id, B.isPreRequisite, B.isLinRequisite, B.isCensored, B.isEngineer, B.isAccounter, B.IsHRAuto, B.IsPost, B.IsNoNegative " + //TEMPFLAGS
+            "B.ID AS ID, B.inventory_code AS 'Код', B.inventory_name AS 'Нэр', B.warehouse_from_id " +
             "FROM Sto_Shaardah B LEFT OUTER JOIN " +
             "Sto_StorageActive AS A ON B.ID = A.Shaardah_id WHERE     (A.User_id = " + PluginInterface.FormPlugin.UserID.ToString() + ") AND (B.[state] = 1)";
             bteFromWH._sViewValue = "col_name";
@@ -2271,6 +2271,8 @@ namespace Sto_Move_Zarlaga
             this.gvGridLines.Name = "gvGridLines";
             this.gvGridLines.OptionsBehavior.Editable = false;
             this.gvGridLines.OptionsPrint.AutoWidth = false;
+            this.gvGridLines.OptionsSelection.MultiSelect = true;
+            this.gvGridLines.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
             this.gvGridLines.OptionsView.ColumnAutoWidth = false;
             this.gvGridLines.OptionsView.EnableAppearanceEvenRow = true;
             this.gvGridLines.OptionsView.ShowAutoFilterRow = true;

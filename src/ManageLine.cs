@@ -208,7 +208,7 @@ namespace Sto_Move_Zarlaga
                 // Offers only products with a BalResult row for this warehouse on the document
                 // date. The date literal is formatted yyyy/MM/dd, and full_id is appended inside
                 // the subquery as it stands.
-                this.lueGroup._sSQL = "SELECT Code,Name,ID,Sum,(SELECT SUM(PL.Quantity) FROM ProductList PL WHERE PL.WarehouseID=" + this.parent_form.bteFromWH._choosed_id.ToString() + " AND PL.ProductCode=Product.Code) SeriesCount /*TEMPG1*/ FROM Product  WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1) OR ID IN(SELECT ProductID FROM SemiProduct OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + " " + this.full_id + ")";
+                this.lueGroup._sSQL = "SELECT Code,Name,ID FROM Product  WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1) OR ID IN(SELECT ProductID FROM SemiProduct OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + " " + this.full_id + ")";
                 this.lueGroup._sViewValue = "SELECT 1 Id, NULL Name" + text;
                 this.lueGroup._topmost += new PluginInterface._btnEdit.topmost(this._topmost);
                 this.lueProduct._moduleName = "frmProduct2";
@@ -231,7 +231,7 @@ namespace Sto_Move_Zarlaga
                 this.lueGroup._moduleName = "frmProduct2";
                 // AND binds tighter than OR, so the trailing OR keeps the line's own product in
                 // the list even when it no longer passes the active, link or balance filters.
-                this.lueGroup._sSQL = "SELECT Code,Name,ID,Sum,(SELECT SUM(PL.Quantity) FROM ProductList PL WHERE PL.WarehouseID=" + this.parent_form.bteFromWH._choosed_id.ToString() + " AND PL.ProductCode=Product.Code) SeriesCount /*TEMPG1*/ FROM Product WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ") OR ID IN (" + dataRow["ProductID"].ToString() + ")";
+                this.lueGroup._sSQL = "SELECT Code,Name,ID FROM Product WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ") OR ID IN (" + dataRow["ProductID"].ToString() + ")";
                 this.lueGroup._sViewValue = "SELECT 1 Id, NULL Name";
                 this.lueProduct._moduleName = "frmProduct2";
                 this.lueProduct.SetWithoutLoad(this.lueGroup.ds.Tables[0], this.lueGroup._sSQL);
@@ -275,7 +275,7 @@ namespace Sto_Move_Zarlaga
                     FormPlugin.DBRes.AddParam(new SqlParameter("@WarehouseCode", SqlDbType.Int)).Value = this.parent_form.bteFromWH._choosed_id;
                     FormPlugin.DBRes.AddParam(new SqlParameter("@StartDate", SqlDbType.DateTime)).Value = this.parent_form.deDate.EditValue;
                     FormPlugin.DBRes.AddParam(new SqlParameter("@SeriesCode", SqlDbType.NVarChar, 200)).Value = dataRow["SeriesCode"].ToString();
-                    FormPlugin.DBRes.AddParam(new SqlParameter("@ZarlagaQty", SqlDbType.Decimal)).Value = dataRow["ZarlagaHuvi"];
+                    FormPlugin.DBRes.AddParam(new SqlParameter("@ZarlagaQty", SqlDbType.Decimal)).Value = dataRow["Price"];
                     if (!FormPlugin.DBRes.Fill(this.dsProductDetails, "spGetSeriesHRAuto", tableName, CommandType.StoredProcedure))
                     {
                         return;
@@ -1013,7 +1013,7 @@ namespace Sto_Move_Zarlaga
                 this.tbHelpQty.Value = fChooseSeriesNo.tbQtyZarlaga.Value;
                 if (this.dsProductDetails.Tables[this.tDescTable].Rows.Count > 0)
                 {
-                    this.tbQty.EditValue = fChooseSeriesNo.ds.Tables[fChooseSeriesNo.tSeries].Rows[0]["ZarlagaHuvi"];
+                    this.tbQty.EditValue = this.dsProductDetails.Tables[this.tDescTable].Rows[0]["ZarlagaHuvi"];
                 }
             }
             fChooseSeriesNo.Dispose();

@@ -107,12 +107,10 @@ namespace DevExpress.XtraBars
 
     public class BarCheckItem : BarItem
     {
-        private bool _checked;
-        public bool Checked { get => _checked; set { _checked = value; foreach (var l in links) ((ToolStripButton)l).Checked = value; } }
         internal override ToolStripItem CreateLink()
         {
-            var b = new ToolStripButton { Checked = _checked };
-            b.Click += (s, e) => { Checked = !Checked; PerformClick(); };
+            var b = new ToolStripButton { CheckOnClick = true };
+            b.Click += (s, e) => PerformClick();
             return b;
         }
     }
@@ -215,7 +213,6 @@ namespace DevExpress.XtraBars
         public ItemList<BarDockControl> DockControls { get; } = new ItemList<BarDockControl>();
         public ItemList<RepositoryItem> RepositoryItems { get; } = new ItemList<RepositoryItem>();
         public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
         public bool AllowCustomization { get; set; }
         public int MaxItemId { get; set; }
         public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }

@@ -291,12 +291,6 @@ namespace DevExpress.XtraEditors
         /// <summary>True while the drop-down list is open.</summary>
         public bool IsPopupOpen => ((ComboBox)inner).DroppedDown;
 
-        /// <summary>The row of the data source chosen by EditValue (null for none).</summary>
-        public object GetSelectedDataRow()
-        {
-            return Properties.FindRow(EditValue);
-        }
-
         class Item
         {
             public DataRow Row; public string Text;

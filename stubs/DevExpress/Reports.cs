@@ -14,8 +14,8 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum SummaryRunning { None, Group, Page, Report }
-    public enum SummaryFunc { Sum, Count, Avg, Min, Max }
+    public enum SummaryRunning { None, Report }
+    public enum SummaryFunc { Sum }
 
     public class StylePriority
     {
@@ -70,29 +70,14 @@ namespace DevExpress.XtraReports.UI
         public SummaryFunc Func { get; set; }
         public string FormatString { get; set; }
 
-        internal decimal sum, min, max;
-        internal int count;
-        internal void Reset() { sum = 0; count = 0; min = 0; max = 0; }
+        internal decimal sum;
+        internal void Reset() { sum = 0; }
         internal void Add(object v)
         {
             if (v == null || v is DBNull) return;
-            decimal d;
-            try { d = Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (Exception) { return; }
-            if (count == 0 || d < min) min = d;
-            if (count == 0 || d > max) max = d;
-            sum += d; count++;
+            try { sum += Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (Exception) { }
         }
-        internal object Result()
-        {
-            switch (Func)
-            {
-                case SummaryFunc.Count: return count;
-                case SummaryFunc.Avg: return count == 0 ? 0m : sum / count;
-                case SummaryFunc.Min: return min;
-                case SummaryFunc.Max: return max;
-                default: return sum;
-            }
-        }
+        internal object Result() => sum;
     }
 
     public class XRControlCollection : List<XRControl>
@@ -120,7 +105,6 @@ namespace DevExpress.XtraReports.UI
         public PointFloat LocationFloat { get; set; }
         public SizeF SizeF { get; set; }
         public float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
-        public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public double Weight { get; set; } = 1;
         public bool Multiline { get; set; }
         public StylePriority StylePriority { get; } = new StylePriority();

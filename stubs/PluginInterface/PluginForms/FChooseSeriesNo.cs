@@ -39,8 +39,8 @@ namespace PluginForms
             Text = "Серь сонгох";
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = false;
-            ClientSize = new Size(560, 320);
-            grid.Bounds = new Rectangle(12, 40, 536, 236);
+            ClientSize = new Size(660, 320);
+            grid.Bounds = new Rectangle(12, 40, 636, 236);
             grid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             grid.AllowUserToAddRows = false;
             grid.AllowUserToDeleteRows = false;
@@ -51,8 +51,8 @@ namespace PluginForms
             };
             grid.CellValueChanged += Grid_CellValueChanged;
             tbQtyZarlaga.Bounds = new Rectangle(120, 10, 140, 20);
-            var ok = new Button { Text = "Сонгох", Location = new Point(392, 287), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            var cancel = new Button { Text = "Болих", DialogResult = DialogResult.Cancel, Location = new Point(473, 287), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            var ok = new Button { Text = "Сонгох", Location = new Point(492, 287), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
+            var cancel = new Button { Text = "Болих", DialogResult = DialogResult.Cancel, Location = new Point(573, 287), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             ok.Click += delegate { Choose(); };
             Controls.AddRange(new Control[] { new Label { Text = "Зарлагын тоо:", Location = new Point(12, 13), AutoSize = true }, tbQtyZarlaga, grid, ok, cancel });
             CancelButton = cancel;
