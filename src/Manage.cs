@@ -584,6 +584,11 @@ namespace Sto_Move_Zarlaga
                     isDocNumSubmit1 = Convert.ToBoolean(dr["isConfirmed"]);
                 }
 
+                if (!NULL.Contains(dr["CreatedUserID"]))
+                {
+                    CreatedUserID = Convert.ToInt32(dr["CreatedUserID"]);
+                }
+
                 bteFromWH._choosed_id = Convert.ToInt32(dr["warehouse_from_id"]);
 
                 if (DefaultSettings.is_OF_DB)

@@ -232,7 +232,8 @@ namespace PluginInterface
             using (var dlg = new PrintPreviewDialog())
             {
                 dlg.Document = report.CreateDocument();
-                dlg.WindowState = FormWindowState.Maximized;
+                dlg.Size = new Size(1000, 1000);
+                dlg.PrintPreviewControl.Zoom = 1.0;
                 dlg.ShowDialog(this);
             }
         }
