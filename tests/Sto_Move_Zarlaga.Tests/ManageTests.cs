@@ -133,10 +133,6 @@ namespace Sto_Move_Zarlaga.Tests
             FormPlugin.UserRights.is_can_repair_others = false;
             Manage m = Fixture.Create<Manage>();
             m.paramList = new object[] { id.HasValue ? id.ToString() : string.Empty, stamp };
-            if (id.HasValue)
-            {
-                m.CreatedUserID = 1;
-            }
             opener?.Invoke(m);
             Run(() => m.Show());
             messages.Clear();
@@ -376,10 +372,17 @@ namespace Sto_Move_Zarlaga.Tests
         }
 
         [Fact]
-        public void OwnerCheck_RefusesAnotherUsersDocument()
+        public void OwnerCheck_LetsTheCreatorSaveAndRefusesAnotherUsersDocument()
         {
             int id = Doc(1, "P004", 1m, null);
-            using (Manage m = Open(id, false, o => o.CreatedUserID = 2))
+            using (Manage m = Open(id, true))
+            {
+                Run(() => Click(m, "btnSave_Click"));
+                Assert.Empty(messages);
+                Assert.Equal(DialogResult.OK, m.DialogResult);
+            }
+            Sql("update Sto_Move set CreatedUserID = 2 where ID = @p0", id);
+            using (Manage m = Open(id, false))
             {
                 Run(() => Click(m, "btnSave_Click"));
                 Run(() => Click(m, "btnConfirm_Click"));
@@ -391,7 +394,7 @@ namespace Sto_Move_Zarlaga.Tests
         }
 
         [Fact]
-        public void GridEdit_WritesTheSubmittedQuantityAtOnce()
+        public void GridEdit_WritesTheQuantityAndTheLocatorAtOnce()
         {
             int id = Doc(1, "P001", 4m, null);
             Sql("update Sto_Move set isConfirmed = true, ShaardahID = 2 where ID = @p0", id);
@@ -402,6 +405,10 @@ namespace Sto_Move_Zarlaga.Tests
                 m.gvGridLines.SetRowCellValue(0, "change_qty", 3m);
                 Assert.Equal(3m, Sql("select Quantity from UsageLine where BalAutoCode = @p0", id.ToString()));
                 Assert.Equal(117m, Lines(m).Rows[0]["balance"]);
+                // the chosen locator's requisition line becomes the line's source
+                m.gvGridLines.SetRowCellValue(0, "locator_id", 2);
+                Assert.Equal(Sql("select ID from Sto_Shaardah_Engineer_Line where ProductCode = 'P001'"), Lines(m).Rows[0]["locator_code"]);
+                Assert.Equal(2, Sql("select wlocator_id from UsageLine where BalAutoCode = @p0", id.ToString()));
             }
         }
 

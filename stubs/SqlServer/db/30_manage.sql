@@ -414,15 +414,16 @@ language sql stable as $$
   order by rl.ID
 $$;
 
--- Manage.cs:644-645: the locators of the requisition's warehouse that hold each requisition line's product
+-- Manage.cs:649-652: the locators of the requisition's warehouse that hold each requisition line's product
 -- (repLocator/repWLocator; filtered by source_id = the line's locator_code).
--- Result columns: id, loc_id (both the locator id), loc_code, source_id (requisition line id), inventory_code,
--- col_name (locator name), wt_calculations (quantity held)
+-- Result columns: id, loc_id (both the locator id), loc_code and source_id (both the requisition line id: a chosen
+-- locator's loc_code becomes the line's locator_code, 1662/1719), inventory_code (locator code), col_name (locator
+-- name), wt_calculations (quantity held)
 create function sto_getshaardahforzarlagalines(shaardah_id int)
-returns table(id int, loc_id int, loc_code text, source_id int, inventory_code text, col_name text,
+returns table(id int, loc_id int, loc_code int, source_id int, inventory_code text, col_name text,
               wt_calculations numeric)
 language sql stable as $$
-  select lc.ID, lc.ID, lc.loc_code, rl.ID, rl.ProductCode, lc.loc_name, lb.Qty
+  select lc.ID, lc.ID, rl.ID, rl.ID, lc.loc_code, lc.loc_name, lb.Qty
   from Sto_Shaardah_Engineer r
   join Sto_Shaardah_Engineer_Line rl on rl.Shaardah_Engineer_ID = r.id
   join Sto_Locator lc on lc.WarehouseID = r.warehouse_from_id
