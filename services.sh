@@ -11,8 +11,11 @@ services_start() {
   if [ -z "${DISPLAY:-}" ] || ! xdpyinfo >/dev/null 2>&1; then
     export DISPLAY=:99
     if ! xdpyinfo >/dev/null 2>&1; then
-      Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >/tmp/xvfb99.log 2>&1 & STARTED_PIDS+=($!)
-      for i in $(seq 1 50); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.1; done
+      # the first display number that no (maybe stale) lock holds
+      for n in $(seq 99 120); do [ -e /tmp/.X$n-lock ] || break; done
+      export DISPLAY=:$n
+      Xvfb :$n -screen 0 1280x1024x24 -nolisten tcp >/tmp/xvfb$n.log 2>&1 & STARTED_PIDS+=($!)
+      for i in $(seq 1 100); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.1; done
     fi
   fi
   if ! lpstat -r 2>/dev/null | grep -q "is running"; then
