@@ -125,7 +125,6 @@ namespace DevExpress.XtraBars
 
         public RepositoryItem Edit { get => _edit; set { _edit = value; Manager?.Relayout(); } }
         public int Width { get => _width; set { _width = value; Manager?.Relayout(); } }
-        public int EditWidth { get => Width; set => Width = value; }
 
         public object EditValue
         {
