@@ -415,7 +415,10 @@ namespace Sto_Move_Zarlaga
         /// </summary>
         private void PMain_Load(object sender, EventArgs e)
         {
-            DBRes.Fill(ds, "SELECT id, inventory_code, inventory_name FROM Sto_Shaardah ORDER BY inventory_name", "Sto_Shaardah");
+            // The user's active warehouses, the ones the reports count for @UserID.
+            DBRes.AddParam(new SqlParameter("@UserID", SqlDbType.Int)).Value = UserID;
+            DBRes.Fill(ds, "SELECT B.id, B.inventory_code, B.inventory_name FROM Sto_Shaardah B JOIN Sto_StorageActive A ON A.Shaardah_id = B.ID " +
+                "WHERE A.User_id = @UserID AND B.state = 1 ORDER BY B.inventory_name", "Sto_Shaardah");
             DBRes.Fill(ds, "SELECT id, code, name FROM Customer ORDER BY name", "Customer");
             repositoryItemLookUpEdit2.DataSource = repositoryItemLookUpEdit3.DataSource = ds.Tables["Sto_Shaardah"];
             repositoryItemLookUpEdit1.DataSource = repositoryItemLookUpEdit4.DataSource = repositoryItemLookUpEdit5.DataSource = ds.Tables["Customer"];
