@@ -347,7 +347,7 @@ namespace Sto_Move_Zarlaga
             #region BaseEdit of bteFromWH
             bteFromWH._moduleName = "DataView";
             bteFromWH._sSQL = "SELECT " +
-            "B.ID AS ID, B.inventory_code AS 'Код', B.inventory_name AS 'Нэр', B.warehouse_from_id " +
+            "B.ID AS ID, B.inventory_code AS 'Код', B.inventory_name AS 'Нэр', B.warehouse_from_id, B.isPreRequisite, B.isLinRequisite, B.isCensored, B.isEngineer, B.isAccounter, B.IsHRAuto, B.IsPost, B.IsNoNegative " +
             "FROM Sto_Shaardah B LEFT OUTER JOIN " +
             "Sto_StorageActive AS A ON B.ID = A.Shaardah_id WHERE     (A.User_id = " + PluginInterface.FormPlugin.UserID.ToString() + ") AND (B.[state] = 1)";
             bteFromWH._sViewValue = "col_name";
@@ -462,7 +462,7 @@ namespace Sto_Move_Zarlaga
                 labelControl21.Visible = true;
                 bteShaardah.Visible = true;
                 bteShaardah._moduleName = "DataView";
-                bteShaardah._sSQL = "select id, shaardah_id, inventory_code, inventory_name, warehouse_from_id from Sto_Shaardah_Engineer where (isnull(Doc_Number, '') = '' or Doc_Number = '" + full_id.Replace("'", "''")
+                bteShaardah._sSQL = "select id, shaardah_id, inventory_code, inventory_name, warehouse_from_id, Doc_Number, WT_Calculations from Sto_Shaardah_Engineer where (isnull(Doc_Number, '') = '' or Doc_Number = '" + full_id.Replace("'", "''")
                 + "') and User_id = " + PluginInterface.FormPlugin.UserID.ToString()
                 + " and State = 1 and isnull(NoStock, 0) = 0";
                 bteShaardah._sViewValue = "inventory_code";
@@ -741,8 +741,7 @@ namespace Sto_Move_Zarlaga
         private void bteFromWH_EditValueChanged(Object e, EventArgs ev)
         {
             // Each flag starts from false and is turned on only by a non-null value in the chosen
-            // warehouse row. A warehouse without these columns therefore disables editing and
-            // confirmation.
+            // warehouse row.
             activeChanged = false;
             isLineRequisite = false;
             isCensored = false;

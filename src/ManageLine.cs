@@ -206,9 +206,9 @@ namespace Sto_Move_Zarlaga
                 this.Text = "Үүсгэгдссэн мөр нэмэх";
                 this.lueGroup._moduleName = "frmProduct2";
                 // Offers only products with a BalResult row for this warehouse on the document
-                // date. The date literal is formatted yyyy/MM/dd, and full_id is appended inside
-                // the subquery as it stands.
-                this.lueGroup._sSQL = "SELECT Code,Name,ID FROM Product  WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1) OR ID IN(SELECT ProductID FROM SemiProduct OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + " " + this.full_id + ")";
+                // date, with that row's quantity as SeriesCount. The date literal is formatted
+                // yyyy/MM/dd.
+                this.lueGroup._sSQL = "SELECT Code,Name,ID,Sum,Quantity SeriesCount FROM Product,BalResult  WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1) OR ID IN(SELECT ProductID FROM SemiProduct OH WHERE OH.IsActive=1)) AND Code=materialCode AND (BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + " " + ")";
                 this.lueGroup._sViewValue = "SELECT 1 Id, NULL Name" + text;
                 this.lueGroup._topmost += new PluginInterface._btnEdit.topmost(this._topmost);
                 this.lueProduct._moduleName = "frmProduct2";
@@ -231,7 +231,7 @@ namespace Sto_Move_Zarlaga
                 this.lueGroup._moduleName = "frmProduct2";
                 // AND binds tighter than OR, so the trailing OR keeps the line's own product in
                 // the list even when it no longer passes the active, link or balance filters.
-                this.lueGroup._sSQL = "SELECT Code,Name,ID FROM Product WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ") OR ID IN (" + dataRow["ProductID"].ToString() + ")";
+                this.lueGroup._sSQL = "SELECT Code,Name,ID,Sum,(SELECT Quantity FROM BalResult WHERE materialCode=Code AND BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ")SeriesCount FROM Product WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ") OR ID IN (" + dataRow["ProductID"].ToString() + ")";
                 this.lueGroup._sViewValue = "SELECT 1 Id, NULL Name";
                 this.lueProduct._moduleName = "frmProduct2";
                 this.lueProduct.SetWithoutLoad(this.lueGroup.ds.Tables[0], this.lueGroup._sSQL);
@@ -369,7 +369,7 @@ namespace Sto_Move_Zarlaga
             }
             if (Convert.ToBoolean(this.parent_form.bteFromWH._GetColumnValue("IsNoNegative")))
             {
-                string text2 = this.lueProduct._GetColumnValue("Code").ToString().Trim();
+                string text2 = this.lueProduct._GetColumnValue("Code")?.ToString().Trim();
                 // Plain-mode balance check. The line being edited is skipped by its Id, so it is
                 // not counted twice. Example: SeriesCount 10, other lines of the same code total
                 // 6, typed 5; 10 < 11, so the message reports 4 remaining.

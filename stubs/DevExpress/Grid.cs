@@ -158,7 +158,16 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseDown(MouseEventArgs e)
         {
             cellAtMouseDown = CurrentCell;
+            // Ctrl-click toggles the clicked cell and keeps the others: mono's bound DataGridView clears the selection
+            // when a click moves the binding position to another row, then toggles the clicked cell off.
+            var hit = HitTest(e.X, e.Y);
+            var kept = (ModifierKeys & Keys.Control) != 0 && MultiSelect && SelectionMode == DataGridViewSelectionMode.CellSelect && hit.Type == DataGridViewHitTestType.Cell
+                ? SelectedCells.Cast<DataGridViewCell>().ToList() : null;
             base.OnMouseDown(e);
+            if (kept == null) return;
+            var cell = Rows[hit.RowIndex].Cells[hit.ColumnIndex];
+            foreach (var c in kept) c.Selected = c != cell;
+            cell.Selected = !kept.Contains(cell);
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

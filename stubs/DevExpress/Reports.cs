@@ -307,7 +307,7 @@ namespace DevExpress.XtraReports.UI
             doc.BeginPrint += (s, e) => index = 0;
             doc.PrintPage += (s, e) =>
             {
-                if (pages.Count > 0) Draw(e.Graphics, pages[index], index + 1, pages.Count);
+                if (pages.Count > 0) Draw(e.Graphics, pages[index], index + 1, pages.Count, doc.PrintController?.IsPreview != true);
                 index++;
                 e.HasMorePages = index < pages.Count;
             };
@@ -388,9 +388,13 @@ namespace DevExpress.XtraReports.UI
             return pages;
         }
 
-        private static void Draw(Graphics g, ReportPage page, int number, int total)
+        /// <summary>Draws a page in 1/100 inch. On a printer libgdiplus sets text at Display-unit numbers taken as points
+        /// (and clips it away), so there the page is drawn in points scaled to 1/100 inch, each font grown by as much.</summary>
+        private static void Draw(Graphics g, ReportPage page, int number, int total, bool print)
         {
-            g.PageUnit = GraphicsUnit.Display;
+            float k = print ? 0.72f : 1f;
+            g.PageUnit = print ? GraphicsUnit.Point : GraphicsUnit.Display;
+            g.ScaleTransform(k, k);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             foreach (var item in page.Items)
             {
@@ -407,12 +411,13 @@ namespace DevExpress.XtraReports.UI
                 var inner = new RectangleF(r.X + t.Padding.Left, r.Y + t.Padding.Top, Math.Max(1, r.Width - t.Padding.Left - t.Padding.Right), Math.Max(1, r.Height - t.Padding.Top - t.Padding.Bottom));
                 using (var sf = new StringFormat())
                 using (var brush = new SolidBrush(t.Fore))
+                using (var font = new Font(t.Font.FontFamily, t.Font.Size / k, t.Font.Style, t.Font.Unit))
                 {
                     string a = t.Align.ToString();
                     sf.Alignment = a.EndsWith("Left") ? StringAlignment.Near : a.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Center;
                     sf.LineAlignment = a.StartsWith("Top") ? StringAlignment.Near : a.StartsWith("Bottom") ? StringAlignment.Far : StringAlignment.Center;
                     sf.Trimming = StringTrimming.Character;
-                    g.DrawString(text ?? "", t.Font, brush, inner, sf);
+                    g.DrawString(text ?? "", font, brush, inner, sf);
                 }
                 if (t.Borders != BorderSide.None)
                     using (var pen = new Pen(t.BorderColor))

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -234,6 +235,15 @@ namespace PluginInterface
                 dlg.Document = report.CreateDocument();
                 dlg.Size = new Size(1000, 1000);
                 dlg.PrintPreviewControl.Zoom = 1.0;
+                // mono's printer button (Tag 0) only writes "do print here": it prints the pages on the default printer,
+                // through a standard controller in place of the preview's own
+                foreach (var bar in dlg.Controls.OfType<ToolBar>())
+                    bar.ButtonClick += (s, e) =>
+                    {
+                        if (!Equals(e.Button.Tag, 0)) return;
+                        dlg.Document.PrintController = new StandardPrintController();
+                        dlg.Document.Print();
+                    };
                 dlg.ShowDialog(this);
             }
         }

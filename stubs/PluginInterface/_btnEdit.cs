@@ -176,7 +176,9 @@ namespace PluginInterface
 
         private void OnButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (Properties.ReadOnly)
+            // A read-only picker keeps its value against clearing; its ellipsis still opens the module to choose in,
+            // as a read-only DevExpress editor still raises ButtonClick.
+            if (Properties.ReadOnly && e.Button.Kind == ButtonPredefines.Delete)
             {
                 return;
             }

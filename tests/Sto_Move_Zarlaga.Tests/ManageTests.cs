@@ -139,52 +139,6 @@ namespace Sto_Move_Zarlaga.Tests
             return m;
         }
 
-        /// <summary>
-        /// The warehouse picker's SQL (Manage.cs:349) selects none of the flags its rows are read for; this gives its rows
-        /// the flags the warehouses have, as a picker row carrying them would, and chooses wh.
-        /// </summary>
-        static void Warehouse(Manage m, int wh)
-        {
-            DataTable t = m.bteFromWH.ds.Tables[0];
-            var flags = new DataSet();
-            FormPlugin.DBRes.Fill(flags, "select ID, isPreRequisite, isLinRequisite, isCensored, isEngineer, isAccounter, IsHRAuto, IsPost, IsNoNegative from Sto_Shaardah", "f");
-            foreach (DataColumn c in flags.Tables["f"].Columns)
-            {
-                if (!t.Columns.Contains(c.ColumnName))
-                {
-                    t.Columns.Add(c.ColumnName, c.DataType);
-                }
-            }
-            foreach (DataRow r in t.Rows)
-            {
-                DataRow f = flags.Tables["f"].Select("ID = " + r["ID"])[0];
-                foreach (DataColumn c in flags.Tables["f"].Columns)
-                {
-                    r[c.ColumnName] = f[c];
-                }
-            }
-            m.bteFromWH._choosed_id = -1;
-            m.bteFromWH._choosed_id = wh;
-        }
-
-        /// <summary>The product pickers' SQL (ManageLine.cs:211, 234) selects no Sum and SeriesCount; this adds them as the stock holds them.</summary>
-        static void Stock(ManageLine l, int wh)
-        {
-            foreach (string p in new[] { "lueGroup", "lueProduct" })
-            {
-                DataTable t = Fixture.Get<_btnEdit>(l, p).ds.Tables[0];
-                foreach (string c in new[] { "Sum", "SeriesCount" }.Where(c => !t.Columns.Contains(c)))
-                {
-                    t.Columns.Add(c, typeof(decimal));
-                }
-                foreach (DataRow r in t.Rows)
-                {
-                    r["Sum"] = Sql("select Sum from Product where ID = @p0", r["ID"]);
-                    r["SeriesCount"] = Sql("select coalesce(sum(Quantity), 0) from ProductList where WarehouseID = @p0 and ProductCode = @p1", wh, r["Code"]);
-                }
-            }
-        }
-
         static void Click(object o, string item)
         {
             Call(o, item, null, null);
@@ -226,22 +180,35 @@ namespace Sto_Move_Zarlaga.Tests
         {
             using (Manage m = Open(null, false))
             {
-                // a row without the flags locks the document (Manage.cs:738-740)
+                // WH06 is not isPreRequisite: the document is locked
+                m.bteFromWH._choosed_id = 6;
                 Assert.False(Fixture.Get<SimpleButton>(m, "btnSave").Enabled);
-                Warehouse(m, 3);
+                m.bteFromWH._choosed_id = 3;
                 Assert.True(Fixture.Get<SimpleButton>(m, "btnSave").Enabled);
                 Assert.True(Fixture.Get<SimpleButton>(m, "btnConfirm").Enabled);
                 Assert.Equal(BarItemVisibility.Always, Fixture.Get<BarButtonItem>(m, "bbiAdd").Visibility);
                 Assert.False(Fixture.Get<DevExpress.XtraGrid.Views.BandedGrid.GridBand>(m, "gbGroup4").Visible);
-                Warehouse(m, 1);
+                m.bteFromWH._choosed_id = 1;
                 Assert.Equal(BarItemVisibility.Never, Fixture.Get<BarButtonItem>(m, "bbiAdd").Visibility);
                 Assert.True(Fixture.Get<DevExpress.XtraGrid.Views.BandedGrid.GridBand>(m, "gbGroup4").Visible);
             }
         }
 
         [Fact]
-        public void Request_IsPickedInItsModuleAndCleared()
+        public void Requisition_ChosenInItsModuleBringsItsLines_RequestIsPickedAndCleared()
         {
+            using (Manage m = Open(null, true))
+            {
+                var sh = Fixture.Get<_btnEdit>(m, "bteShaardah");
+                Run<Form>(() => sh.PerformClick(new EditorButton(ButtonPredefines.Ellipsis)), f =>
+                {
+                    Fixture.All(f).OfType<TextBox>().Single().Text = "2";
+                    ((Button)f.AcceptButton).PerformClick();
+                }, DialogResult.Yes);
+                Assert.Equal(new[] { "P001:10", "P002:4", "P004:6" }, Lines(m).Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + Convert.ToInt32(r["Quantity"])));
+                Assert.Equal("Экскаватор №3 засвар", Fixture.Get<MemoEdit>(m, "txtDesc").EditValue);
+                m.DialogResult = DialogResult.Cancel;
+            }
             using (Manage m = Open(null, false))
             {
                 var req = Fixture.Get<LookUpEdit>(m, "bteReq");
@@ -259,11 +226,10 @@ namespace Sto_Move_Zarlaga.Tests
         [Fact]
         public void NewLine_ByBarcodeIsSavedToTheDocumentAndTheDialogStaysOpen()
         {
-            using (Manage m = Open(null, false))
+            using (Manage m = Open(Doc(1), false))
             {
                 Run<ManageLine>(() => Click(m, "bbiNew_ItemClick"), l =>
                 {
-                    Stock(l, 1);
                     Fixture.Get<TextEdit>(l, "tbBarcode").Text = "8650001000042";
                     Click(l, "simpleButton1_Click");
                     Assert.Equal("P004", Fixture.Get<_btnEdit>(l, "lueProduct")._GetColumnValue("Code"));
@@ -287,10 +253,8 @@ namespace Sto_Move_Zarlaga.Tests
             {
                 Run<ManageLine>(() => Click(m, "bbiNew_ItemClick"), l =>
                 {
-                    Stock(l, 1);
                     Fixture.Get<CalcEdit>(l, "tbHelpQty").Value = 0m;
                     Run(() => Click(l, "btok_Click"));
-                    Warehouse(m, 1);
                     Fixture.Get<_btnEdit>(l, "lueGroup")._choosed_id = 4;
                     Fixture.Get<CalcEdit>(l, "tbHelpQty").Value = 201m;
                     Run(() => Click(l, "btok_Click"));
@@ -308,10 +272,9 @@ namespace Sto_Move_Zarlaga.Tests
         {
             using (Manage m = Open(null, false))
             {
-                Warehouse(m, 2);
+                m.bteFromWH._choosed_id = 2;
                 Run<ManageLine>(() => Click(m, "bbiNew_ItemClick"), l =>
                 {
-                    Stock(l, 2);
                     Fixture.Get<TextEdit>(l, "tbBarcode").Text = "8650001000035";
                     Click(l, "simpleButton1_Click");
                     var qty = Fixture.Get<CalcEdit>(l, "tbHelpQty");
@@ -352,7 +315,6 @@ namespace Sto_Move_Zarlaga.Tests
             int id = Doc(2, "P003", 2m, "S-2401", "P005", 5m, "B-100");
             using (Manage m = Open(id, false))
             {
-                Warehouse(m, 2);
                 m.gvGridLines.FocusedRowHandle = 0;
                 Run<ManageLine>(() => Call(m, "gvGridLines_KeyDown", m.gvGridLines, new KeyEventArgs(Keys.Return)), l =>
                 {
@@ -368,6 +330,24 @@ namespace Sto_Move_Zarlaga.Tests
                 Run(() => Click(m, "zDelete_linik_Click"), DialogResult.Yes);
                 Assert.Equal("P003", Lines(m).Rows.Cast<DataRow>().Single()["Code"]);
                 Assert.Equal(2, messages.Count);
+            }
+        }
+
+        [Fact]
+        public void OpenLine_InPlainModeChecksTheBalanceOfTheDocumentDate()
+        {
+            using (Manage m = Open(Doc(1, "P004", 1m, null), false))
+            {
+                m.gvGridLines.FocusedRowHandle = 0;
+                Run<ManageLine>(() => Click(m, "bbiOpen_ItemClick"), l =>
+                {
+                    Fixture.Get<CalcEdit>(l, "tbHelpQty").Value = 201m;
+                    Run(() => Click(l, "btok_Click"));
+                    Fixture.Get<CalcEdit>(l, "tbHelpQty").Value = 200m;
+                    Click(l, "btok_Click");
+                });
+                Assert.Contains("үлдэгдэл дутагдаж байна\nҮлдэгдэл = 200 ", messages.Single());
+                Assert.Equal(200m, Lines(m).Rows[0]["Quantity"]);
             }
         }
 
@@ -460,7 +440,7 @@ namespace Sto_Move_Zarlaga.Tests
         {
             using (Manage m = Open(null, false))
             {
-                Warehouse(m, 3);
+                m.bteFromWH._choosed_id = 3;
                 Run(() => Click(m, "bbiAdd_ItemClick"));
                 Assert.Equal(new[] { "P001", "P004", "P005" }, Lines(m).Rows.Cast<DataRow>().Select(r => r["Code"].ToString()));
                 Run(() => Click(m, "bbiAdd_ItemClick"));

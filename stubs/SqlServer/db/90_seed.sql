@@ -1,5 +1,6 @@
 -- Stand-in for SQL Server (part of stubs/SqlServer): a small seed so every job of the plug-in runs from the program's
--- start: user 1, three warehouses of user 1 (WH03 counted/censored, WH02 keeps series), requisitions, products with
+-- start: user 1, the warehouses of user 1 (WH01 plain, WH02 keeps series, WH03 counted/censored, WH05 IsPost, WH06 locked
+-- for editing, WH04 closed), requisitions, products with
 -- barcodes, stock, series and locators, issue kinds and orders, partners, and a few confirmed documents dated in the
 -- last days so the reports have rows. Dates are relative to the day the database is loaded.
 
@@ -12,9 +13,11 @@ insert into Sto_Shaardah(ID, inventory_code, inventory_name, warehouse_from_id, 
   (1, 'WH01', 'Төв агуулах', 1, 1, true, true, false, true, false, false, false, true),
   (2, 'WH02', 'Сэлбэгийн агуулах', 2, 1, true, true, false, false, true, true, false, true),
   (3, 'WH03', 'Тооллогын агуулах', 3, 1, true, true, true, false, false, false, false, true),
-  (4, 'WH04', 'Хаагдсан агуулах', 4, 0, true, true, false, false, false, false, false, true);
+  (4, 'WH04', 'Хаагдсан агуулах', 4, 0, true, true, false, false, false, false, false, true),
+  (5, 'WH05', 'Постын агуулах', 5, 1, true, true, false, false, false, false, true, true),
+  (6, 'WH06', 'Түгжээтэй агуулах', 6, 1, false, false, false, false, false, false, false, true);
 
-insert into Sto_StorageActive(Shaardah_id, User_id) values (1, 1), (2, 1), (3, 1), (4, 1), (1, 2);
+insert into Sto_StorageActive(Shaardah_id, User_id) values (1, 1), (2, 1), (3, 1), (4, 1), (5, 1), (6, 1), (1, 2);
 
 insert into Customer(id, code, name) values
   (1, 'C001', 'Эрдэнэс ХХК'),
@@ -44,13 +47,16 @@ insert into ProductList(WarehouseID, ProductCode, Quantity, CreatedDate) values
   (1, 'P001', 120, current_date - 60), (1, 'P002', 40, current_date - 60), (1, 'P004', 200, current_date - 60),
   (1, 'P005', 0, current_date - 60), (1, 'P006', 5, current_date - 60),
   (2, 'P003', 14, current_date - 60), (2, 'P005', 500, current_date - 60),
-  (3, 'P001', 30, current_date - 60), (3, 'P004', 50, current_date - 60), (3, 'P005', 150, current_date - 60);
+  (3, 'P001', 30, current_date - 60), (3, 'P004', 50, current_date - 60), (3, 'P005', 150, current_date - 60),
+  (5, 'P002', 25, current_date - 60), (6, 'P004', 40, current_date - 60);
 
 insert into ProductSeries(WarehouseID, ProductCode, SeriesCode, StartDate, Quantity, Price) values
   (2, 'P003', 'S-2401', current_date - 50, 10, 55000),
   (2, 'P003', 'S-2402', current_date - 20, 8, 56000),
   (2, 'P005', 'B-100', current_date - 50, 300, 500),
-  (2, 'P005', 'B-101', current_date - 15, 250, 520);
+  (2, 'P005', 'B-101', current_date - 15, 250, 520),
+  (5, 'P002', 'T-01', current_date - 40, 15, 37000),
+  (5, 'P002', 'T-02', current_date - 10, 10, 39000);
 
 insert into Sto_Locator(ID, WarehouseID, loc_code, loc_name) values
   (1, 1, 'A-01', 'А эгнээ 1-р тавиур'), (2, 1, 'A-02', 'А эгнээ 2-р тавиур'), (3, 1, 'B-01', 'Б эгнээ 1-р тавиур'),
