@@ -235,7 +235,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 var vis = VisibleColumns();
                 foreach (var c in Columns) c.dgvColumn.Visible = vis.Contains(c);
-                for (int i = 0; i < vis.Count; i++) vis[i].dgvColumn.DisplayIndex = i;
+                // mono renumbers DisplayIndex by a sort that leaves ties in any order: each shown column in turn goes
+                // past the last one, so they end up last, in this order
+                foreach (var c in vis) c.dgvColumn.DisplayIndex = dgv.Columns.Count;
                 bool cells = CellSelectMode;
                 dgv.SelectionMode = cells ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
                 dgv.MultiSelect = OptionsSelection.MultiSelect;

@@ -195,19 +195,24 @@ namespace Sto_Move_Zarlaga.Tests
         }
 
         [Fact]
-        public void Requisition_ChosenInItsModuleBringsItsLines_RequestIsPickedAndCleared()
+        public void Requisition_ChosenInItsModuleBringsItsLinesAndIsSaved_RequestIsPickedAndCleared()
         {
             using (Manage m = Open(null, true))
             {
                 var sh = Fixture.Get<_btnEdit>(m, "bteShaardah");
                 Run<Form>(() => sh.PerformClick(new EditorButton(ButtonPredefines.Ellipsis)), f =>
                 {
-                    Fixture.All(f).OfType<TextBox>().Single().Text = "2";
+                    Fixture.All(f).OfType<TextBox>().Single().Text = "1";
                     ((Button)f.AcceptButton).PerformClick();
                 }, DialogResult.Yes);
-                Assert.Equal(new[] { "P001:10", "P002:4", "P004:6" }, Lines(m).Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + Convert.ToInt32(r["Quantity"])));
-                Assert.Equal("Экскаватор №3 засвар", Fixture.Get<MemoEdit>(m, "txtDesc").EditValue);
-                m.DialogResult = DialogResult.Cancel;
+                Assert.Equal(new[] { "P001:5", "P004:8" }, Lines(m).Rows.Cast<DataRow>().Select(r => r["Code"] + ":" + Convert.ToInt32(r["Quantity"])));
+                Assert.Equal("Ерөнхий шаардах", Fixture.Get<MemoEdit>(m, "txtDesc").EditValue);
+                Fixture.Get<_btnEdit>(m, "btnResult_linik")._choosed_id = 2;
+                Run(() => Click(m, "btnSave_Click"));
+                int id = Convert.ToInt32(m.full_id);
+                docs.Add(id);
+                Assert.Equal(1, Sql("select ShaardahID from Sto_Move where ID = @p0", id));
+                Assert.Equal(13m, Sql("select sum(Quantity) from UsageLine where BalAutoCode = @p0", id.ToString()));
             }
             using (Manage m = Open(null, false))
             {
@@ -387,7 +392,7 @@ namespace Sto_Move_Zarlaga.Tests
                 Assert.Equal(117m, Lines(m).Rows[0]["balance"]);
                 // the chosen locator's requisition line becomes the line's source
                 m.gvGridLines.SetRowCellValue(0, "locator_id", 2);
-                Assert.Equal(Sql("select ID from Sto_Shaardah_Engineer_Line where ProductCode = 'P001'"), Lines(m).Rows[0]["locator_code"]);
+                Assert.Equal(Sql("select ID from Sto_Shaardah_Engineer_Line where ProductCode = 'P001' and Shaardah_Engineer_ID = 2"), Lines(m).Rows[0]["locator_code"]);
                 Assert.Equal(2, Sql("select wlocator_id from UsageLine where BalAutoCode = @p0", id.ToString()));
             }
         }

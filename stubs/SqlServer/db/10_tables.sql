@@ -125,7 +125,7 @@ create table Sto_Shaardah_Engineer (
   id serial primary key,
   shaardah_id int not null,          -- requisition number
   inventory_code text not null,
-  inventory_name text not null,
+  inventory_name int,                -- its request id (Manage.cs:523, 1851 put it into bteReq), or NULL
   warehouse_from_id int not null references Sto_Shaardah(ID),
   Doc_Number text,                   -- id of the issue document made for it
   User_id int not null references Users(ID),

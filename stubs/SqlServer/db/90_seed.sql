@@ -72,12 +72,13 @@ insert into Sto_EvZarlaga(id, barcode, name, CustomerID, Status) values
 
 insert into Sto_Shaardah_Engineer(id, shaardah_id, inventory_code, inventory_name, warehouse_from_id, Doc_Number,
                                   User_id, State, NoStock, WT_Calculations) values
-  (1, 1, 'SH-0000', 'ЕРӨНХИЙ ШААРДАХ', 1, NULL, 1, 1, 0, 'Ерөнхий шаардах'),
-  (2, 101, 'SH-0101', 'Экскаваторын засварын шаардах', 1, NULL, 1, 1, 0, 'Экскаватор №3 засвар'),
-  (3, 102, 'SH-0102', 'Сэлбэгийн шаардах', 2, NULL, 1, 1, 0, 'Ачигч №1 үйлчилгээ');
+  (1, 1, 'SH-0000', NULL, 1, NULL, 1, 1, 0, 'Ерөнхий шаардах'),
+  (2, 101, 'SH-0101', 3, 1, NULL, 1, 1, 0, 'Экскаватор №3 засвар'),
+  (3, 102, 'SH-0102', NULL, 2, NULL, 1, 1, 0, 'Ачигч №1 үйлчилгээ');
 insert into Sto_Shaardah_Engineer_Line(Shaardah_Engineer_ID, ProductCode, Qty, Details) values
   (2, 'P001', 10, 'Гагнуурын ажил'), (2, 'P002', 4, 'Тос солих'), (2, 'P004', 6, NULL),
-  (3, 'P003', 2, 'Шүүлтүүр солих');
+  (3, 'P003', 2, 'Шүүлтүүр солих'),
+  (1, 'P001', 5, 'Цехийн хэрэгцээ'), (1, 'P004', 8, NULL);
 
 -- confirmed documents of the last days (their quantities are already out of ProductList above)
 insert into Sto_Move(ID, DocNumber, iMonth, WarehouseOutID, CreatedUserID, EngineerID, isZarlaga, SourceID, CustomerID,
