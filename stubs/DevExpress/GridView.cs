@@ -236,8 +236,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var vis = VisibleColumns();
                 foreach (var c in Columns) c.dgvColumn.Visible = vis.Contains(c);
                 // mono renumbers DisplayIndex by a sort that leaves ties in any order: each shown column in turn goes
-                // past the last one, so they end up last, in this order
-                foreach (var c in vis) c.dgvColumn.DisplayIndex = dgv.Columns.Count;
+                // past the last one, so they end up last, in this order; the hidden ones then go after them, since mono
+                // doesn't scroll sideways a grid whose hidden columns come first
+                foreach (var c in vis.Concat(Columns.Except(vis))) c.dgvColumn.DisplayIndex = dgv.Columns.Count;
                 bool cells = CellSelectMode;
                 dgv.SelectionMode = cells ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
                 dgv.MultiSelect = OptionsSelection.MultiSelect;
