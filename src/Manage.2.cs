@@ -507,6 +507,7 @@ namespace Sto_Move_Zarlaga
         {
             SqlCommand cmd = new SqlCommand(string.Empty, Conn);
             cmd.Transaction = trans;
+            cmd.CommandType = CommandType.StoredProcedure;
             if (full_id == string.Empty)
             {
                 // Шинээр нэмэх
@@ -577,6 +578,7 @@ namespace Sto_Move_Zarlaga
             cmdRes.Transaction = trans;
 
             cmdRes.CommandText = "SP_SAVE_INVENTORYMOVELINE";
+            cmdRes.CommandType = CommandType.StoredProcedure;
             cmdRes.Parameters.Add(new SqlParameter("@ID", SqlDbType.NVarChar, 200)).Value = full_id;
             cmdRes.Parameters.Add(new SqlParameter("@USERID", SqlDbType.Int)).Value = UserID;
 
@@ -613,6 +615,7 @@ namespace Sto_Move_Zarlaga
             cmd.Transaction = trans;
 
             cmd.CommandText = "SP_MOVE_ZARLAGA_FIRST";
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add(new SqlParameter("@ID", SqlDbType.NVarChar, 200)).Value = full_id;
             cmd.Parameters.Add(new SqlParameter("@USERID", SqlDbType.Int)).Value = UserID;
 
@@ -637,6 +640,7 @@ namespace Sto_Move_Zarlaga
         private bool DoTheInventoryCurrency(SqlTransaction trans)
         {
             SqlCommand cmd = new SqlCommand("SP_MOVE_ZARLAGA_SECOND", Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.CommandTimeout = 600;
             cmd.Transaction = trans;
             cmd.Parameters.Add(new SqlParameter("@ID", SqlDbType.NVarChar, 200)).Value = full_id;
@@ -944,12 +948,11 @@ namespace Sto_Move_Zarlaga
                 cmdNew = Convert.ToBoolean(bteFromWH._GetColumnValue("Editable"));
             if (!NULL.Contains(bteFromWH._GetColumnValue("CanSignable")))
                 fc_SignedCanEdit = Convert.ToBoolean(bteFromWH._GetColumnValue("CanSignable"));
-            // This re-enables the buttons without looking at confirmation. The is_confirmed setter
-            // must run after any warehouse change so a confirmed document stays locked.
-            btnOk.Enabled = isEditable && cmdNew;
-            barButtonItem3.Enabled = isEditable && cmdNew;
-            barButtonItem1.Enabled = isEditable && cmdNew;
-            miDelete.Enabled = isEditable && cmdNew;
+            // A confirmed document stays locked whatever the warehouse.
+            btnOk.Enabled = isEditable && cmdNew && !is_confirmed;
+            barButtonItem3.Enabled = isEditable && cmdNew && !is_confirmed;
+            barButtonItem1.Enabled = isEditable && cmdNew && !is_confirmed;
+            miDelete.Enabled = isEditable && cmdNew && !is_confirmed;
             sbtnCollapseLcation.Enabled = isBatlah && fc_SignedCanEdit;
         }
 

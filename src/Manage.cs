@@ -517,9 +517,9 @@ namespace Sto_Move_Zarlaga
                 // cancels.
                 if (bteShaardah.Visible && shaardah_id_for_new > -1)
                 {
-                    activeChanged = false;
                     bteShaardah._choosed_id = shaardah_id_for_new;
                     bteFromWH._choosed_id = Convert.ToInt32(bteShaardah._GetColumnValue("warehouse_from_id"));
+                    activeChanged = false;
                     bteReq.EditValue = bteShaardah._GetColumnValue("inventory_name");
 
                     SqlCommand sqlCmd = new SqlCommand("SELECT Max(id) from Sto_Shaardah_Zarlaga_Engineer " +
@@ -770,10 +770,10 @@ namespace Sto_Move_Zarlaga
                 isConfirmedForWH = true;
             }
 
-            btnSave.Enabled = isEditable && activeChanged;
-            bbiDelete.Enabled = isEditable && activeChanged;
-            bbiNew.Enabled = isEditable && activeChanged;
-            zDelete_linik.Enabled = isEditable && activeChanged;
+            btnSave.Enabled = isEditable && activeChanged && !is_confirmed;
+            bbiDelete.Enabled = isEditable && activeChanged && !is_confirmed;
+            bbiNew.Enabled = isEditable && activeChanged && !is_confirmed;
+            zDelete_linik.Enabled = isEditable && activeChanged && !is_confirmed;
             btnConfirm.Enabled = isBatlah && isLineRequisite;
 
             if (isConfirmedForWH)
@@ -1524,6 +1524,7 @@ namespace Sto_Move_Zarlaga
                     return;
                 }
                 trn.Commit();
+                isOBModified = false;
             }
 
             // Эндээс сонгогдсон төрлөөр бусад форм руу шилжүүлнэ.
@@ -1875,6 +1876,7 @@ namespace Sto_Move_Zarlaga
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Manage));
+            this.components = new System.ComponentModel.Container();
             this.pnlBottom = new DevExpress.XtraEditors.PanelControl();
             this.btnConfirm = new DevExpress.XtraEditors.SimpleButton();
             this.btnClose = new DevExpress.XtraEditors.SimpleButton();
@@ -1893,7 +1895,7 @@ namespace Sto_Move_Zarlaga
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.tpLines = new DevExpress.XtraTab.XtraTabPage();
             this.gcGridLines = new DevExpress.XtraGrid.GridControl();
-            this.cmsGrid = new System.Windows.Forms.ContextMenuStrip();
+            this.cmsGrid = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.zOpen_linik = new System.Windows.Forms.ToolStripMenuItem();
             this.zDelete_linik = new System.Windows.Forms.ToolStripMenuItem();
             this.gvGridLines = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();

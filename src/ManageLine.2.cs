@@ -217,10 +217,9 @@ namespace Sto_Move_Zarlaga
             {
                 msg += StringLookup.bu(-1964512245);
             }
-            // The stock check runs only when this warehouse column is true. Convert.ToBoolean
-            // throws on DBNull here, unlike the other flag reads in this file, which test NULL
-            // first.
-            if (Convert.ToBoolean(parent_form.bteFromWH._GetColumnValue(StringLookup.bu(-1964512186))))
+            // The stock check runs only when this warehouse column is true; a NULL is false.
+            if (!NULL.Contains(parent_form.bteFromWH._GetColumnValue(StringLookup.bu(-1964512186))) &&
+                Convert.ToBoolean(parent_form.bteFromWH._GetColumnValue(StringLookup.bu(-1964512186))))
             {
                 if (!is_series_wasnt_saved)
                 {

@@ -293,7 +293,7 @@ namespace Sto_Move_Zarlaga
                 }
                 if (!this.isHRAuto)
                 {
-                    this.lueProduct.ds.Tables[0].Rows[0]["SeriesCount"] = d;
+                    this.lueProduct.ds.Tables[0].Select("Id =" + dataRow["ProductID"].ToString())[0]["SeriesCount"] = d;
                 }
                 if (this.isHRAuto || this.isPost)
                 {
@@ -367,7 +367,7 @@ namespace Sto_Move_Zarlaga
             {
                 text += "-Тоо ширхэг оруулна уу?\n";
             }
-            if (Convert.ToBoolean(this.parent_form.bteFromWH._GetColumnValue("IsNoNegative")))
+            if (!FormPlugin.NULL.Contains(this.parent_form.bteFromWH._GetColumnValue("IsNoNegative")) && Convert.ToBoolean(this.parent_form.bteFromWH._GetColumnValue("IsNoNegative")))
             {
                 string text2 = this.lueProduct._GetColumnValue("Code")?.ToString().Trim();
                 // Plain-mode balance check. The line being edited is skipped by its Id, so it is
@@ -420,7 +420,7 @@ namespace Sto_Move_Zarlaga
                         decimal num4 = 0m;
                         foreach (DataRow dataRow3 in this.parent_form.ds.Tables[this.parent_form.tMainTable].Rows)
                         {
-                            if (dataRow3["Code"].ToString().Trim() == text2 && Convert.ToInt32(dataRow3["Id"]) != this.i_ID && dataRow2["SeriesCode"].ToString() == dataRow3["SeriesCode"].ToString() && string.Format("{0:yyyy/MM/dd}", dataRow2["ZarlagaHuvi"]) == string.Format("{0:yyyy/MM/dd}", dataRow3["ZarlagaHuvi"]))
+                            if (dataRow3["Code"].ToString().Trim() == text2 && Convert.ToInt32(dataRow3["Id"]) != this.i_ID && dataRow2["SeriesCode"].ToString() == dataRow3["SeriesCode"].ToString() && string.Format("{0:yyyy/MM/dd}", dataRow2["StartDate"]) == string.Format("{0:yyyy/MM/dd}", dataRow3["StartDate"]))
                             {
                                 num4 += Convert.ToDecimal(dataRow3["Quantity"]);
                             }

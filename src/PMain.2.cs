@@ -51,9 +51,11 @@ namespace Sto_Move_Zarlaga
         {
             DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem9.EditValue;
             DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem10.EditValue;
-            // The partner value goes to the procedure as it is, without the null or negative check
-            // that the two warehouse reports use.
-            DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = barEditItem11.EditValue;
+            // As in the two warehouse reports, no partner or a negative id is sent as SQL NULL.
+            if (NULL.Contains(barEditItem11.EditValue) || Convert.ToInt32(barEditItem11.EditValue) < 0)
+                DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = DBNull.Value;
+            else
+                DBRes.AddParam(new SqlParameter("@customerid", SqlDbType.Int)).Value = barEditItem11.EditValue;
             DBRes.AddParam(new SqlParameter("@UserID", SqlDbType.Int)).Value = UserID;
 
             DBRes.Fill(ds, "zsp_rep_MoveValuePriceBySupplier", table6, CommandType.StoredProcedure);

@@ -347,10 +347,8 @@ namespace Sto_Move_Zarlaga
             beiBeg.DisplayFormat.FormatString = "MM.yyyy";
             beiBeg.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             beiBeg.EditFormat.FormatString = "MM.yyyy";
-            // The mask type is RegEx, so the edit mask string is read as a regular expression
-            // rather than a date pattern. Changing the mask type changes how that same string is
-            // read.
-            beiBeg.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            // The mask type is DateTime, so the edit mask string is read as a date pattern.
+            beiBeg.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             beiBeg.Mask.EditMask = "MM.yyyy;0";
             // Only beiBeg and repositoryItemDateEdit1, 2 and 4 get the month-and-year setup in
             // this constructor. The other date repository items keep their designer settings.
@@ -358,19 +356,19 @@ namespace Sto_Move_Zarlaga
             repositoryItemDateEdit1.DisplayFormat.FormatString = "MM.yyyy";
             repositoryItemDateEdit1.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             repositoryItemDateEdit1.EditFormat.FormatString = "MM.yyyy";
-            repositoryItemDateEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            repositoryItemDateEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             repositoryItemDateEdit1.Mask.EditMask = "MM.yyyy;0";
             repositoryItemDateEdit2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             repositoryItemDateEdit2.DisplayFormat.FormatString = "MM.yyyy";
             repositoryItemDateEdit2.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             repositoryItemDateEdit2.EditFormat.FormatString = "MM.yyyy";
-            repositoryItemDateEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            repositoryItemDateEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             repositoryItemDateEdit2.Mask.EditMask = "MM.yyyy;0";
             repositoryItemDateEdit4.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             repositoryItemDateEdit4.DisplayFormat.FormatString = "MM.yyyy";
             repositoryItemDateEdit4.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             repositoryItemDateEdit4.EditFormat.FormatString = "MM.yyyy";
-            repositoryItemDateEdit4.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            repositoryItemDateEdit4.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             repositoryItemDateEdit4.Mask.EditMask = "MM.yyyy;0";
             // Handler wiring happens after InitializeComponent, because the views are null until
             // the designer code creates them. gridView2 is the only view that also gets the

@@ -197,6 +197,26 @@ namespace Sto_Move_Zarlaga.Tests
         [Fact]
         public void Requisition_ChosenInItsModuleBringsItsLinesAndIsSaved_RequestIsPickedAndCleared()
         {
+            // opened for a requisition: its warehouse in place of the active one, and the lines open read-only
+            using (Manage m = Open(null, true, o => { o.shaardah_id_for_new = 2; FormPlugin.DefaultSettings.active_warehouse_id = 3; }))
+            {
+                Assert.Equal(1, m.bteFromWH._choosed_id);
+                Run<ManageLine>(() => Click(m, "bbiNew_ItemClick"), l =>
+                {
+                    Fixture.Get<TextEdit>(l, "tbBarcode").Text = "8650001000042";
+                    Click(l, "simpleButton1_Click");
+                    Click(l, "btok_Click");
+                    l.Close();
+                });
+                m.gvGridLines.FocusedRowHandle = 0;
+                bool editable = true;
+                Run<ManageLine>(() => Click(m, "bbiOpen_ItemClick"), l =>
+                {
+                    editable = Fixture.Get<SimpleButton>(l, "btok").Enabled;
+                    l.Close();
+                });
+                Assert.False(editable);
+            }
             using (Manage m = Open(null, true))
             {
                 var sh = Fixture.Get<_btnEdit>(m, "bteShaardah");
@@ -270,6 +290,27 @@ namespace Sto_Move_Zarlaga.Tests
                 Assert.Contains("үлдэгдэл дутагдаж байна\nҮлдэгдэл = 200 ", messages[1]);
                 Assert.Empty(Lines(m).Rows);
             }
+            // a warehouse whose IsNoNegative is NULL checks no balance
+            Sql("update Sto_Shaardah set IsNoNegative = NULL where ID = 1");
+            try
+            {
+                using (Manage m = Open(null, false))
+                {
+                    Run<ManageLine>(() => Click(m, "bbiNew_ItemClick"), l =>
+                    {
+                        Fixture.Get<TextEdit>(l, "tbBarcode").Text = "8650001000042";
+                        Click(l, "simpleButton1_Click");
+                        Fixture.Get<CalcEdit>(l, "tbHelpQty").Value = 201m;
+                        Click(l, "btok_Click");
+                        l.Close();
+                    });
+                    Assert.Equal(201m, Lines(m).Rows.Cast<DataRow>().Single()["Quantity"]);
+                }
+            }
+            finally
+            {
+                Sql("update Sto_Shaardah set IsNoNegative = true where ID = 1");
+            }
         }
 
         [Fact]
@@ -317,7 +358,9 @@ namespace Sto_Move_Zarlaga.Tests
         [Fact]
         public void OpenLine_InSeriesModeEditsTheLineAndDeleteAsksFirst()
         {
-            int id = Doc(2, "P003", 2m, "S-2401", "P005", 5m, "B-100");
+            int id = Doc(2, "P003", 2m, "S-2401", "P005", 5m, "B-100", "P003", 5m, "S-2401");
+            // the second S-2401 line is of another receipt date, so it does not count against the first
+            Sql("update UsageLine set StartDate = @p1 where BalAutoCode = @p0 and Quantity = 5 and Code = 'P003'", id.ToString(), DateTime.Today.AddDays(-30));
             using (Manage m = Open(id, false))
             {
                 m.gvGridLines.FocusedRowHandle = 0;
@@ -326,14 +369,15 @@ namespace Sto_Move_Zarlaga.Tests
                     Assert.Equal("Үүсгэгдссэн мөр Засах", l.Text);
                     Assert.Equal(6m, Fixture.Get<DataSet>(l, "dsProductDetails").Tables["Desc"].Rows[0]["SeriesCount"]);
                     Fixture.Get<CalcEdit>(l, "tbHelpQty").Value = 3m;
-                    Click(l, "btok_Click");
+                    Run(() => Click(l, "btok_Click"));
+                    l.Close();
                 });
                 Assert.Equal(3m, Lines(m).Rows[0]["Quantity"]);
                 m.gvGridLines.FocusedRowHandle = 1;
                 Run(() => Click(m, "bbiDelete_ItemClick"), DialogResult.No);
-                Assert.Equal(2, Lines(m).Rows.Count);
+                Assert.Equal(3, Lines(m).Rows.Count);
                 Run(() => Click(m, "zDelete_linik_Click"), DialogResult.Yes);
-                Assert.Equal("P003", Lines(m).Rows.Cast<DataRow>().Single()["Code"]);
+                Assert.Equal(new[] { "P003", "P003" }, Lines(m).Rows.Cast<DataRow>().Select(r => r["Code"].ToString()));
                 Assert.Equal(2, messages.Count);
             }
         }
@@ -410,9 +454,17 @@ namespace Sto_Move_Zarlaga.Tests
                 date.EditValue = DateTime.Today;
                 m.bteFromWH._choosed_id = 1;
                 Fixture.Get<_btnEdit>(m, "btnResult_linik")._choosed_id = 2;
+                // the accounting move stores the header; a refused save after it keeps that id
+                Run<Form>(() => Call(m, "btnCreateAccMove_Click", null, null), f => Fixture.All(f).OfType<Button>().First(b => b.Text == "Хадгалах").PerformClick());
+                string saved = m.full_id;
+                docs.Add(Convert.ToInt32(saved));
+                date.EditValue = DateTime.Today.AddDays(3);
+                Run(() => Click(m, "btnSave_Click"));
+                date.EditValue = DateTime.Today;
                 Run(() => Click(m, "btnSave_Click"));
                 Assert.Equal(DialogResult.OK, m.DialogResult);
                 docs.Add(Convert.ToInt32(m.full_id));
+                Assert.Equal(saved, m.full_id);
                 Assert.Equal(2, Sql("select SourceID from Sto_Move where ID = @p0", Convert.ToInt32(m.full_id)));
             }
         }
@@ -426,6 +478,10 @@ namespace Sto_Move_Zarlaga.Tests
                 Run(() => Click(m, "btnConfirm_Click"));
                 Assert.True(m.is_confirmed);
                 Assert.False(Fixture.Get<SimpleButton>(m, "btnSave").Enabled);
+                // another warehouse does not unlock it
+                m.bteFromWH._choosed_id = 3;
+                Assert.False(Fixture.Get<SimpleButton>(m, "btnSave").Enabled);
+                m.bteFromWH._choosed_id = 1;
                 Assert.Equal("БАТАЛГААЖСАН", Sql("select isZarlaga from Sto_Move where ID = @p0", id));
                 Assert.Equal(2, m.ds.Tables["Sto_Move_Line_Zarlaga"].Rows.Count);
                 Run(() => Call(m, "btnCreateAccMove_Click", null, null));

@@ -65,6 +65,10 @@ namespace Sto_Move_Zarlaga.Tests
                 int negative = Load(f, "barButtonItem12", "gridControl5", period.Concat(new object[] { "barEditItem16", -1 }).ToArray()).Rows.Count;
                 Assert.True(none > one);
                 Assert.Equal(none, negative);
+                // the supplier report does the same
+                int all = Load(f, "barButtonItem15", "gridControl6", "barEditItem9", D3, "barEditItem10", D1, "barEditItem11", null).Rows.Count;
+                Assert.True(all > 2);
+                Assert.Equal(all, Load(f, "barButtonItem15", "gridControl6", "barEditItem11", -1).Rows.Count);
             }
         }
 

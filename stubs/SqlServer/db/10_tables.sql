@@ -26,7 +26,7 @@ create table Sto_Shaardah (
   isAccounter boolean not null default false,
   IsHRAuto boolean not null default false,     -- series (batch) bookkeeping
   IsPost boolean not null default false,
-  IsNoNegative boolean not null default true   -- stock may not go below zero
+  IsNoNegative boolean default true            -- stock may not go below zero (NULL: no check)
 );
 
 -- which warehouses a user works in: Manage.cs:351 (A.Shaardah_id, A.User_id)
