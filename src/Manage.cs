@@ -193,8 +193,8 @@ namespace Sto_Move_Zarlaga
                 }
             }
 
-            // Enter opens the focused line through the same checks as the Open button.
-            if (ev.KeyCode == Keys.Return)
+            // Enter opens the focused line, as the Open button does, only while that button is enabled.
+            if (ev.KeyCode == Keys.Return && bbiOpen.Enabled)
             {
                 bbiOpen_ItemClick(null, null);
             }
@@ -1640,6 +1640,7 @@ namespace Sto_Move_Zarlaga
 
                 sqlCmd.Parameters.Clear();
                 sqlCmd.Dispose();
+                IsDBChanged = true;
             }
 
             if (e.Column.FieldName == "wlocator_id")

@@ -656,9 +656,7 @@ namespace Sto_Move_Zarlaga
             tbSeriesNo.EditValue = DBNull.Value;
             deProductionDate.EditValue = DBNull.Value;
             txtPrice.Value = 0;
-            // The barcode is concatenated into the Select filter without escaping, unlike the
-            // lookup filters.
-            DataRow[] rows = ds.Tables[mtProductList].Select(StringLookup.bu(-1964533126) + tbBarcode.Text.Trim() + StringLookup.bu(-1964517361));
+            DataRow[] rows = ds.Tables[mtProductList].Select(StringLookup.bu(-1964533126) + EscapeEqualOperator(tbBarcode.Text.Trim()) + StringLookup.bu(-1964517361));
             if (rows.Length > 0)
             {
                 if (!Convert.ToBoolean(rows[0][StringLookup.bu(-1964534275)]))

@@ -805,7 +805,7 @@ namespace Sto_Move_Zarlaga
             this.tbQty.Value = 0m;
             // Barcodes are matched against the cached Product table, not the database. A new
             // barcode is seen only after fillBalInfo runs again.
-            DataRow[] array = this.dsProductDetails.Tables[this.tProduct].Select("Barcode ='" + FormPlugin.EscapeLikeValue(this.tbBarcode.Text.Trim()) + "'");
+            DataRow[] array = this.dsProductDetails.Tables[this.tProduct].Select("Barcode ='" + FormPlugin.EscapeEqualOperator(this.tbBarcode.Text.Trim()) + "'");
             if (array.Length != 0)
             {
                 if (!Convert.ToBoolean(array[0]["IsActive"]))
