@@ -367,11 +367,11 @@ namespace Sto_Move_Zarlaga
             this.barEditItem6.Caption = "Дуусах огноо";
             this.barEditItem6.Edit = this.repositoryItemDateEdit6;
             this.barButtonItem9.Caption = "Ачаалах";
-            this.barButtonItem9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barEditItem29_EditValueChanged);
+            this.barButtonItem9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem9_ItemClick);
             this.barButtonItem10.Caption = "Excel";
-            this.barButtonItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem8_ItemClick);
+            this.barButtonItem10.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem10_ItemClick);
             this.barButtonItem11.Caption = "Хэвлэх";
-            this.barButtonItem11.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem12_ItemClick);
+            this.barButtonItem11.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem11_ItemClick);
             // 
             // gridControl4
             // 
@@ -472,9 +472,9 @@ namespace Sto_Move_Zarlaga
             this.barEditItem16.Caption = "Харилцагч";
             this.barEditItem16.Edit = this.repositoryItemLookUpEdit4;
             this.barButtonItem12.Caption = "Ачаалах";
-            this.barButtonItem12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.spZsp_Move_barButton_Click);
+            this.barButtonItem12.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem12_ItemClick);
             this.barButtonItem13.Caption = "Excel";
-            this.barButtonItem13.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem9_ItemClick);
+            this.barButtonItem13.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem13_ItemClick);
             this.barButtonItem14.Caption = "Хэвлэх";
             this.barButtonItem14.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem14_ItemClick);
             // 
@@ -580,11 +580,11 @@ namespace Sto_Move_Zarlaga
             this.barEditItem11.Caption = "Харилцагч";
             this.barEditItem11.Edit = this.repositoryItemLookUpEdit1;
             this.barButtonItem15.Caption = "Ачаалах";
-            this.barButtonItem15.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barEditItem13_EditValueChanged);
+            this.barButtonItem15.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem15_ItemClick);
             this.barButtonItem16.Caption = "Excel";
-            this.barButtonItem16.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem10_ItemClick);
+            this.barButtonItem16.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem16_ItemClick);
             this.barButtonItem17.Caption = "Хэвлэх";
-            this.barButtonItem17.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem15_ItemClick);
+            this.barButtonItem17.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem17_ItemClick);
             // 
             // gridControl6
             // 
@@ -697,11 +697,11 @@ namespace Sto_Move_Zarlaga
             this.barEditItem17.Caption = "Харилцагч";
             this.barEditItem17.Edit = this.repositoryItemLookUpEdit5;
             this.barButtonItem18.Caption = "Ачаалах";
-            this.barButtonItem18.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.barButtonItem18.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem18_ItemClick);
             this.barButtonItem19.Caption = "Excel";
-            this.barButtonItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem11_ItemClick);
+            this.barButtonItem19.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem19_ItemClick);
             this.barButtonItem20.Caption = "Хэвлэх";
-            this.barButtonItem20.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem16_ItemClick);
+            this.barButtonItem20.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem20_ItemClick);
             // 
             // gridControl7
             // 

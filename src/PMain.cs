@@ -390,27 +390,26 @@ namespace Sto_Move_Zarlaga
 			// These handlers are attached with +=, so if the designer code wires the same event as
 			// well, the handler runs twice per event. Only bandedGridView3 gets the focus-change
 			// handler. The other views get just cell styling and key handling.
-			this.bandedGridView3.RowCellStyle += this.gridView1_RowCellStyle;
-			this.bandedGridView3.KeyDown += this.gridView1_KeyDown;
-			this.bandedGridView3.FocusedRowChanged += this.gridView1_FocusedRowChanged;
+			this.bandedGridView3.RowCellStyle += this.gridView_RowCellStyle;
+			this.bandedGridView3.KeyDown += this.gridView_KeyDown;
+			this.bandedGridView3.FocusedRowChanged += this.gridView_FocusedRowChanged;
 			// The focus-change handler is also bound to a mouse double-click, so its parameters
 			// must accept both FocusedRowChangedEventArgs and MouseEventArgs. It can rely only on
 			// the sender and the base EventArgs. Narrowing its signature to either argument type
 			// stops this line compiling.
-			this.gridControl2.MouseDoubleClick += this.gridView1_FocusedRowChanged;
+			this.gridControl2.MouseDoubleClick += this.gridView_FocusedRowChanged;
 			// One RowCellStyle handler and one KeyDown handler serve six views on different tabs.
-			// Any change to them affects every one of those grids, not only the view their names
-			// point to.
-			this.bandedGridView1.RowCellStyle += this.gridView1_RowCellStyle;
-			this.bandedGridView1.KeyDown += this.gridView1_KeyDown;
-			this.bandedGridView2.RowCellStyle += this.gridView1_RowCellStyle;
-			this.bandedGridView2.KeyDown += this.gridView1_KeyDown;
-			this.gridView1.RowCellStyle += this.gridView1_RowCellStyle;
-			this.gridView1.KeyDown += this.gridView1_KeyDown;
-			this.gridView2.RowCellStyle += this.gridView1_RowCellStyle;
-			this.gridView2.KeyDown += this.gridView1_KeyDown;
-			this.gridView3.RowCellStyle += this.gridView1_RowCellStyle;
-			this.gridView3.KeyDown += this.gridView1_KeyDown;
+			// Any change to them affects every one of those grids.
+			this.bandedGridView1.RowCellStyle += this.gridView_RowCellStyle;
+			this.bandedGridView1.KeyDown += this.gridView_KeyDown;
+			this.bandedGridView2.RowCellStyle += this.gridView_RowCellStyle;
+			this.bandedGridView2.KeyDown += this.gridView_KeyDown;
+			this.gridView1.RowCellStyle += this.gridView_RowCellStyle;
+			this.gridView1.KeyDown += this.gridView_KeyDown;
+			this.gridView2.RowCellStyle += this.gridView_RowCellStyle;
+			this.gridView2.KeyDown += this.gridView_KeyDown;
+			this.gridView3.RowCellStyle += this.gridView_RowCellStyle;
+			this.gridView3.KeyDown += this.gridView_KeyDown;
 		}
 	}
 }

@@ -1,4 +1,4 @@
--- Stand-in for SQL Server (part of stubs/SqlServer): the report procedures of the reports window (PMain.2.cs), as
+-- Stand-in for SQL Server (part of stubs/SqlServer): the report procedures of the reports window (PMain.Handlers.cs), as
 -- functions of the same name. They total the lines of confirmed issue documents dated from @startdate to @enddate
 -- (both days included; NULL = no bound) in the warehouses @UserID works in (Sto_StorageActive).
 -- Every result has the columns the reports bind (repTotal2: line, size, gr, name, series, quantity, price, rate):
@@ -25,7 +25,7 @@ language sql stable as $$
     and ($5 is null or p.WarehouseOutID in (select a.Shaardah_id from Sto_StorageActive a where a.User_id = $5))
 $$;
 
--- PMain.2.cs:16-28 (tab 3): totals of each product.
+-- PMain.Handlers.cs:16-28 (tab 3): totals of each product.
 -- Result columns: line, size, gr, name, code, series, quantity, price, rate
 create function zsp_rep_movestopricestotal_sel(startdate timestamp default null, enddate timestamp default null,
                                                userid int default null)
@@ -43,7 +43,7 @@ language sql stable as $$
   order by 1
 $$;
 
--- PMain.2.cs:30-47 (tab 4): totals of each product by warehouse and partner; @fromWarehouse, @customerid NULL = all.
+-- PMain.Handlers.cs:30-47 (tab 4): totals of each product by warehouse and partner; @fromWarehouse, @customerid NULL = all.
 -- Result columns: line, warehouse_code, warehouse_name, customer_name, size, gr, name, code, series, quantity, price,
 -- rate
 create function zsp_rep_move_pricesum_sel(startdate timestamp default null, enddate timestamp default null,
@@ -67,7 +67,7 @@ language sql stable as $$
   order by 1
 $$;
 
--- PMain.2.cs:48-59 (tab 5): totals of each product by partner; @customerid NULL or left out = all.
+-- PMain.Handlers.cs:48-59 (tab 5): totals of each product by partner; @customerid NULL or left out = all.
 -- Result columns: line, customer_code, customer_name, size, gr, name, code, series, quantity, price, rate
 create function zsp_rep_movevaluepricebysupplier(startdate timestamp default null, enddate timestamp default null,
                                                  customerid int default null, userid int default null)
@@ -87,7 +87,7 @@ language sql stable as $$
   order by 1
 $$;
 
--- PMain.2.cs:61-76 (tab 7): totals of each product by warehouse; @fromWarehouse, @customerid NULL = all.
+-- PMain.Handlers.cs:61-76 (tab 7): totals of each product by warehouse; @fromWarehouse, @customerid NULL = all.
 -- Result columns: line, warehouse_code, warehouse_name, size, gr, name, code, series, quantity, price, rate
 create function zsp_rep_movestopricesumtotal_sel3(startdate timestamp default null, enddate timestamp default null,
                                                   fromwarehouse int default null, customerid int default null,

@@ -15,7 +15,7 @@ namespace Sto_Move_Zarlaga
         /// <summary>
         /// This loads period totals for the user into table table4 and binds them to grid gridControl4.
         /// </summary>
-        private void barEditItem29_EditValueChanged(object sender, ItemClickEventArgs e)
+        private void barButtonItem9_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The parameters are added to DBRes before Fill, which runs the stored procedure with
             // them. Keep every AddParam above the Fill call.
@@ -29,7 +29,7 @@ namespace Sto_Move_Zarlaga
             this.gridControl4.DataSource = ds.Tables[table4];
         }
 
-        private void spZsp_Move_barButton_Click(object sender, ItemClickEventArgs e)
+        private void barButtonItem12_ItemClick(object sender, ItemClickEventArgs e)
         {
             DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem7.EditValue;
             DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem8.EditValue;
@@ -47,7 +47,7 @@ namespace Sto_Move_Zarlaga
             DBRes.Fill(ds, "zsp_rep_Move_Pricesum_Sel", table5, CommandType.StoredProcedure);
             this.gridControl5.DataSource = ds.Tables[table5];
         }
-        private void barEditItem13_EditValueChanged(object sender, ItemClickEventArgs e)
+        private void barButtonItem15_ItemClick(object sender, ItemClickEventArgs e)
         {
             DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem9.EditValue;
             DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem10.EditValue;
@@ -62,7 +62,7 @@ namespace Sto_Move_Zarlaga
             this.gridControl6.DataSource = ds.Tables[table6];
         }
 
-        private void barButtonItem2_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem18_ItemClick(object sender, ItemClickEventArgs e)
         {
             DBRes.AddParam(new SqlParameter("@startdate", SqlDbType.DateTime)).Value = barEditItem13.EditValue;
             DBRes.AddParam(new SqlParameter("@enddate", SqlDbType.DateTime)).Value = barEditItem14.EditValue;
@@ -150,7 +150,7 @@ namespace Sto_Move_Zarlaga
             fdlg.Dispose();
         }
 
-        private void barButtonItem8_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem10_ItemClick(object sender, ItemClickEventArgs e)
         {
             string savePath = string.Empty;
             SaveFileDialog fdlg = new SaveFileDialog();
@@ -180,7 +180,7 @@ namespace Sto_Move_Zarlaga
             fdlg.Dispose();
         }
 
-        private void barButtonItem9_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem13_ItemClick(object sender, ItemClickEventArgs e)
         {
             string savePath = string.Empty;
             SaveFileDialog fdlg = new SaveFileDialog();
@@ -210,7 +210,7 @@ namespace Sto_Move_Zarlaga
             fdlg.Dispose();
         }
 
-        private void barButtonItem10_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem16_ItemClick(object sender, ItemClickEventArgs e)
         {
             string savePath = string.Empty;
             SaveFileDialog fdlg = new SaveFileDialog();
@@ -240,7 +240,7 @@ namespace Sto_Move_Zarlaga
             fdlg.Dispose();
         }
 
-        private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem19_ItemClick(object sender, ItemClickEventArgs e)
         {
             string savePath = string.Empty;
             SaveFileDialog fdlg = new SaveFileDialog();
@@ -270,7 +270,7 @@ namespace Sto_Move_Zarlaga
             fdlg.Dispose();
         }
 
-        private void barButtonItem12_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem11_ItemClick(object sender, ItemClickEventArgs e)
         {
             // This only checks that the load for this grid has run once and created table table4. An
             // empty result table still passes, and the report is shown with no rows.
@@ -315,7 +315,7 @@ namespace Sto_Move_Zarlaga
             ShowPrint(_report);
         }
 
-        private void barButtonItem15_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem17_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ds.Tables.IndexOf(table6) < 0)
             {
@@ -331,7 +331,7 @@ namespace Sto_Move_Zarlaga
             ShowPrint(_report);
         }
 
-        private void barButtonItem16_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItem20_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (ds.Tables.IndexOf(table7) < 0)
             {
@@ -355,18 +355,18 @@ namespace Sto_Move_Zarlaga
         /// data. Selection colouring is checked first and ends the method, so a selected cell is
         /// always blue with white text, even when it would otherwise turn green.
         /// </summary>
-        private void gridView1_RowCellStyle(object e, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs @as)
+        private void gridView_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
             // The sender is cast with "as", so a sender that is not a GridView gives null and the
             // next line throws a NullReferenceException. BandedGridView derives from GridView, so
             // both banded views wired here pass this cast like the plain grid views.
-            DevExpress.XtraGrid.Views.Grid.GridView by = e as DevExpress.XtraGrid.Views.Grid.GridView;
+            DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
             // IsCellSelected reports per-cell selection. A row that is only focused does not count
             // unless its cell is also in the selection.
-            if (by.IsCellSelected(@as.RowHandle, @as.Column))
+            if (view.IsCellSelected(e.RowHandle, e.Column))
             {
-                @as.Appearance.BackColor = Color.Blue;
-                @as.Appearance.ForeColor = Color.White;
+                e.Appearance.BackColor = Color.Blue;
+                e.Appearance.ForeColor = Color.White;
                 // This early return is what gives selection priority. Without it, a selected
                 // org_tophead cell on an active row would be repainted light green and lose its
                 // blue highlight.
@@ -378,14 +378,14 @@ namespace Sto_Move_Zarlaga
             // "False", and returns false for a plain null. Any other value reaching it must be
             // convertible, or painting the cell throws. The column name test comes last, so the
             // Is_Active value is read twice for every cell, not just org_tophead cells.
-            if (NULL.Contains(by.GetRowCellValue(@as.RowHandle, "Is_Active")) == false && Convert.ToBoolean(by.GetRowCellValue(@as.RowHandle, "Is_Active")) &&
-                @as.Column.FieldName == "org_tophead")
+            if (NULL.Contains(view.GetRowCellValue(e.RowHandle, "Is_Active")) == false && Convert.ToBoolean(view.GetRowCellValue(e.RowHandle, "Is_Active")) &&
+                e.Column.FieldName == "org_tophead")
             {
                 // Only the background changes here. The foreground keeps the view's default, so
                 // the text colour of active organisation cells is whatever the grid normally
                 // draws. Cells in other columns, and org_tophead cells on rows that are inactive
                 // or have no usable Is_Active value, keep their default appearance.
-                @as.Appearance.BackColor = Color.LightGreen;
+                e.Appearance.BackColor = Color.LightGreen;
             }
         }
 
@@ -393,7 +393,7 @@ namespace Sto_Move_Zarlaga
         /// Ctrl+C or Ctrl+Insert copies the selected cells of any wired view: tabs between cells,
         /// CRLF between rows, as the document form's grid does.
         /// </summary>
-        private void gridView1_KeyDown(object sender, KeyEventArgs e)
+        private void gridView_KeyDown(object sender, KeyEventArgs e)
         {
             DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
             if (e.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.Insert) && view.IsEditing == false)
@@ -408,7 +408,7 @@ namespace Sto_Move_Zarlaga
         /// Serves bandedGridView3's focus change and gridControl2's double-click. Tab 1 has no load,
         /// so there is no row to act on.
         /// </summary>
-        private void gridView1_FocusedRowChanged(object sender, EventArgs e)
+        private void gridView_FocusedRowChanged(object sender, EventArgs e)
         {
         }
 
