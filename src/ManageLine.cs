@@ -176,14 +176,14 @@ namespace Sto_Move_Zarlaga
             {
                 this.isPost = Convert.ToBoolean(this.parent_form.bteFromWH._GetColumnValue("IsPost"));
             }
-            DataTable dataTable = new DataTable();
-            dataTable.TableName = this.tDescTable;
-            dataTable.Columns.Add("SeriesCode", typeof(string));
-            dataTable.Columns.Add("StartDate", typeof(DateTime));
-            dataTable.Columns.Add("ZarlagaHuvi", typeof(decimal));
-            dataTable.Columns.Add("SeriesCount", typeof(decimal));
-            dataTable.Columns.Add("ZarlagaQty", typeof(decimal));
-            this.dsProductDetails.Tables.Add(dataTable);
+            DataTable descTable = new DataTable();
+            descTable.TableName = this.tDescTable;
+            descTable.Columns.Add("SeriesCode", typeof(string));
+            descTable.Columns.Add("StartDate", typeof(DateTime));
+            descTable.Columns.Add("ZarlagaHuvi", typeof(decimal));
+            descTable.Columns.Add("SeriesCount", typeof(decimal));
+            descTable.Columns.Add("ZarlagaQty", typeof(decimal));
+            this.dsProductDetails.Tables.Add(descTable);
             this.gcGridLines.DataSource = this.dsProductDetails.Tables[this.tDescTable];
             // In plain mode the series panel is hidden and the balance recalculation button is
             // enabled.
@@ -195,13 +195,13 @@ namespace Sto_Move_Zarlaga
             if (this.i_ID == -1)
             {
                 FormPlugin.DBRes.Fill(this.dsProductDetails, "SELECT ID,Code,Name FROM Product WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1) OR ID IN(SELECT ProductID FROM SemiProduct OH WHERE OH.IsActive=1)) ", "dt0");
-                string text = string.Empty;
+                string viewUnion = string.Empty;
                 for (int i = 0; i < this.dsProductDetails.Tables["dt0"].Rows.Count; i++)
                 {
                     // Builds one UNION row per product for _sViewValue. Products with IDs 7 and 9
                     // give " UNION SELECT 1, 7 UNION SELECT 2, 9". With no products the view query
                     // is only its seed row.
-                    text = text + " UNION SELECT " + (i + 1).ToString() + ", " + this.dsProductDetails.Tables["dt0"].Rows[i]["ID"].ToString();
+                    viewUnion = viewUnion + " UNION SELECT " + (i + 1).ToString() + ", " + this.dsProductDetails.Tables["dt0"].Rows[i]["ID"].ToString();
                 }
                 this.Text = "Үүсгэгдссэн мөр нэмэх";
                 this.lueGroup._moduleName = "frmProduct2";
@@ -209,13 +209,13 @@ namespace Sto_Move_Zarlaga
                 // date, with that row's quantity as SeriesCount. The date literal is formatted
                 // yyyy/MM/dd.
                 this.lueGroup._sSQL = "SELECT Code,Name,ID,Sum,Quantity SeriesCount FROM Product,BalResult  WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1) OR ID IN(SELECT ProductID FROM SemiProduct OH WHERE OH.IsActive=1)) AND Code=materialCode AND (BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + " " + ")";
-                this.lueGroup._sViewValue = "SELECT 1 Id, NULL Name" + text;
+                this.lueGroup._sViewValue = "SELECT 1 Id, NULL Name" + viewUnion;
                 this.lueGroup._topmost += new PluginInterface._btnEdit.topmost(this._topmost);
                 this.lueProduct._moduleName = "frmProduct2";
                 // lueProduct takes the table and query lueGroup already holds. Both pickers search
                 // the same rows, so an Id found in one exists in the other.
                 this.lueProduct.SetWithoutLoad(this.lueGroup.ds.Tables[0], this.lueGroup._sSQL);
-                this.lueProduct._sViewValue = "SELECT 1 Id, NULL Name" + text;
+                this.lueProduct._sViewValue = "SELECT 1 Id, NULL Name" + viewUnion;
                 this.lueProduct._topmost += new PluginInterface._btnEdit.topmost(this._topmost);
                 this.fillBalInfo();
                 this.tbHelpPrice.Value = 0m;
@@ -226,42 +226,42 @@ namespace Sto_Move_Zarlaga
                 base.CancelButton = this.btclose;
                 this.real_active_cntrl = this.tbBarcode;
                 FormPlugin.DBRes.Fill(this.dsProductDetails, "SELECT * FROM UsageLine WHERE IsActive=1 AND ID=" + this.i_ID.ToString(), "dtUsageLine");
-                DataRow dataRow = this.dsProductDetails.Tables["dtUsageLine"].Rows[0];
-                this.tbBarcode.EditValue = dataRow["Barcode"].ToString();
+                DataRow usageLineRow = this.dsProductDetails.Tables["dtUsageLine"].Rows[0];
+                this.tbBarcode.EditValue = usageLineRow["Barcode"].ToString();
                 this.lueGroup._moduleName = "frmProduct2";
                 // AND binds tighter than OR, so the trailing OR keeps the line's own product in
                 // the list even when it no longer passes the active, link or balance filters.
-                this.lueGroup._sSQL = "SELECT Code,Name,ID,Sum,(SELECT Quantity FROM BalResult WHERE materialCode=Code AND BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ")SeriesCount FROM Product WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ") OR ID IN (" + dataRow["ProductID"].ToString() + ")";
+                this.lueGroup._sSQL = "SELECT Code,Name,ID,Sum,(SELECT Quantity FROM BalResult WHERE materialCode=Code AND BalDate='" + string.Format("{0:yyyy/MM/dd}", this.parent_form.deDate.EditValue) + "' AND WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ")SeriesCount FROM Product WHERE IsActive=1 and (ID IN (SELECT ProductID FROM Tatvar) OR ID IN (SELECT ProductID FROM ProductWOperation OH WHERE OH.IsActive=1)) AND Code IN (SELECT materialCode FROM BalResult WHERE WarehouseCode=" + this.parent_form.bteFromWH._choosed_id.ToString() + ") OR ID IN (" + usageLineRow["ProductID"].ToString() + ")";
                 this.lueGroup._sViewValue = "SELECT 1 Id, NULL Name";
                 this.lueProduct._moduleName = "frmProduct2";
                 this.lueProduct.SetWithoutLoad(this.lueGroup.ds.Tables[0], this.lueGroup._sSQL);
                 this.lueProduct._sViewValue = "SELECT 1 Id, NULL Name";
                 // Column mapping kept by both INSERT and UPDATE: UsageLine.Price feeds tbQty and
                 // the grid's ZarlagaHuvi, and UsageLine.Sum feeds tbHelpPrice.
-                this.tbHelpQty.EditValue = dataRow["Quantity"];
-                this.tbQty.EditValue = dataRow["Price"];
-                this.tbHelpPrice.EditValue = dataRow["Sum"];
-                this.meDescription.Text = dataRow["Details"].ToString();
-                DataRow dataRow2 = this.dsProductDetails.Tables[this.tDescTable].NewRow();
-                dataRow2["SeriesCode"] = dataRow["SeriesCode"];
-                dataRow2["StartDate"] = dataRow["StartDate"];
-                dataRow2["ZarlagaHuvi"] = dataRow["Price"];
-                dataRow2["ZarlagaQty"] = dataRow["Quantity"];
-                this.dsProductDetails.Tables[this.tDescTable].Rows.Add(dataRow2);
+                this.tbHelpQty.EditValue = usageLineRow["Quantity"];
+                this.tbQty.EditValue = usageLineRow["Price"];
+                this.tbHelpPrice.EditValue = usageLineRow["Sum"];
+                this.meDescription.Text = usageLineRow["Details"].ToString();
+                DataRow detailRow = this.dsProductDetails.Tables[this.tDescTable].NewRow();
+                detailRow["SeriesCode"] = usageLineRow["SeriesCode"];
+                detailRow["StartDate"] = usageLineRow["StartDate"];
+                detailRow["ZarlagaHuvi"] = usageLineRow["Price"];
+                detailRow["ZarlagaQty"] = usageLineRow["Quantity"];
+                this.dsProductDetails.Tables[this.tDescTable].Rows.Add(detailRow);
                 // Because of the OR clause in the query above, this normally matches. If it does
                 // not, _choosed_id stays -1.
-                if (this.lueProduct.ds.Tables[0].Select("Id =" + dataRow["ProductID"].ToString()).Length != 0)
+                if (this.lueProduct.ds.Tables[0].Select("Id =" + usageLineRow["ProductID"].ToString()).Length != 0)
                 {
-                    this.lueProduct._choosed_id = Convert.ToInt32(dataRow["ProductID"]);
+                    this.lueProduct._choosed_id = Convert.ToInt32(usageLineRow["ProductID"]);
                 }
                 string tableName = "dtSeries";
-                decimal d = 0m;
+                decimal seriesCount = 0m;
                 // Plain mode reads series with spGetSeriesR3 and HRAuto mode with
                 // spGetSeriesHRAuto. With IsPost but not IsHRAuto, both procedures fill dtSeries.
                 // A failed fill returns before btok.Enabled and isLoading are set at the end.
                 if (!this.isHRAuto)
                 {
-                    FormPlugin.DBRes.AddParam(new SqlParameter("@ProductCode", SqlDbType.NVarChar, 200)).Value = dataRow["Code"].ToString();
+                    FormPlugin.DBRes.AddParam(new SqlParameter("@ProductCode", SqlDbType.NVarChar, 200)).Value = usageLineRow["Code"].ToString();
                     FormPlugin.DBRes.AddParam(new SqlParameter("@Date", SqlDbType.DateTime)).Value = this.parent_form.deDate.EditValue;
                     FormPlugin.DBRes.AddParam(new SqlParameter("@WarehouseCode", SqlDbType.Int)).Value = this.parent_form.bteFromWH._choosed_id;
                     if (!FormPlugin.DBRes.Fill(this.dsProductDetails, "spGetSeriesR3", tableName, CommandType.StoredProcedure))
@@ -271,11 +271,11 @@ namespace Sto_Move_Zarlaga
                 }
                 if (this.isHRAuto || this.isPost)
                 {
-                    FormPlugin.DBRes.AddParam(new SqlParameter("@ProductCode", SqlDbType.NVarChar, 200)).Value = dataRow["Code"].ToString();
+                    FormPlugin.DBRes.AddParam(new SqlParameter("@ProductCode", SqlDbType.NVarChar, 200)).Value = usageLineRow["Code"].ToString();
                     FormPlugin.DBRes.AddParam(new SqlParameter("@WarehouseCode", SqlDbType.Int)).Value = this.parent_form.bteFromWH._choosed_id;
                     FormPlugin.DBRes.AddParam(new SqlParameter("@StartDate", SqlDbType.DateTime)).Value = this.parent_form.deDate.EditValue;
-                    FormPlugin.DBRes.AddParam(new SqlParameter("@SeriesCode", SqlDbType.NVarChar, 200)).Value = dataRow["SeriesCode"].ToString();
-                    FormPlugin.DBRes.AddParam(new SqlParameter("@ZarlagaQty", SqlDbType.Decimal)).Value = dataRow["Price"];
+                    FormPlugin.DBRes.AddParam(new SqlParameter("@SeriesCode", SqlDbType.NVarChar, 200)).Value = usageLineRow["SeriesCode"].ToString();
+                    FormPlugin.DBRes.AddParam(new SqlParameter("@ZarlagaQty", SqlDbType.Decimal)).Value = usageLineRow["Price"];
                     if (!FormPlugin.DBRes.Fill(this.dsProductDetails, "spGetSeriesHRAuto", tableName, CommandType.StoredProcedure))
                     {
                         return;
@@ -283,21 +283,21 @@ namespace Sto_Move_Zarlaga
                 }
                 if (this.dsProductDetails.Tables[tableName].Rows.Count > 0 && !FormPlugin.NULL.Contains(this.dsProductDetails.Tables[tableName].Rows[0]["SeriesCount"]))
                 {
-                    d = Convert.ToDecimal(this.dsProductDetails.Tables[tableName].Rows[0]["SeriesCount"]);
+                    seriesCount = Convert.ToDecimal(this.dsProductDetails.Tables[tableName].Rows[0]["SeriesCount"]);
                 }
                 // For a confirmed parent document the line's own stored quantity is added to the
                 // fetched balance. Editing can then reissue at least what the line already holds.
                 if (this.parent_form.is_confirmed)
                 {
-                    d += this.tbHelpQty.Value;
+                    seriesCount += this.tbHelpQty.Value;
                 }
                 if (!this.isHRAuto)
                 {
-                    this.lueProduct.ds.Tables[0].Select("Id =" + dataRow["ProductID"].ToString())[0]["SeriesCount"] = d;
+                    this.lueProduct.ds.Tables[0].Select("Id =" + usageLineRow["ProductID"].ToString())[0]["SeriesCount"] = seriesCount;
                 }
                 if (this.isHRAuto || this.isPost)
                 {
-                    dataRow2["SeriesCount"] = d;
+                    detailRow["SeriesCount"] = seriesCount;
                 }
                 // Edit mode fixes the product: both pickers and the barcode box are read-only, and
                 // the lookup button is disabled.
@@ -358,45 +358,45 @@ namespace Sto_Move_Zarlaga
             {
                 return;
             }
-            string text = string.Empty;
+            string message = string.Empty;
             if (this.lueProduct._choosed_id == -1)
             {
-                text += "-Бараа материал сонгоно уу?\n";
+                message += "-Бараа материал сонгоно уу?\n";
             }
             if (this.tbHelpQty.Value == 0m)
             {
-                text += "-Тоо ширхэг оруулна уу?\n";
+                message += "-Тоо ширхэг оруулна уу?\n";
             }
             if (!FormPlugin.NULL.Contains(this.parent_form.bteFromWH._GetColumnValue("IsNoNegative")) && Convert.ToBoolean(this.parent_form.bteFromWH._GetColumnValue("IsNoNegative")))
             {
-                string text2 = this.lueProduct._GetColumnValue("Code")?.ToString().Trim();
+                string productCode = this.lueProduct._GetColumnValue("Code")?.ToString().Trim();
                 // Plain-mode balance check. The line being edited is skipped by its Id, so it is
                 // not counted twice. Example: SeriesCount 10, other lines of the same code total
                 // 6, typed 5; 10 < 11, so the message reports 4 remaining.
                 if (!this.isHRAuto)
                 {
-                    decimal num = 0m;
-                    decimal num2 = 0m;
-                    foreach (DataRow dataRow in this.parent_form.ds.Tables[this.parent_form.tMainTable].Rows)
+                    decimal otherLinesQty = 0m;
+                    decimal seriesCount = 0m;
+                    foreach (DataRow lineRow in this.parent_form.ds.Tables[this.parent_form.tMainTable].Rows)
                     {
-                        if (dataRow["Code"].ToString().Trim() == text2 && Convert.ToInt32(dataRow["Id"]) != this.i_ID)
+                        if (lineRow["Code"].ToString().Trim() == productCode && Convert.ToInt32(lineRow["Id"]) != this.i_ID)
                         {
-                            num += Convert.ToDecimal(dataRow["Quantity"]);
+                            otherLinesQty += Convert.ToDecimal(lineRow["Quantity"]);
                         }
                     }
                     if (!FormPlugin.NULL.Contains(this.lueProduct._GetColumnValue("SeriesCount")))
                     {
-                        num2 = Convert.ToDecimal(this.lueProduct._GetColumnValue("SeriesCount"));
+                        seriesCount = Convert.ToDecimal(this.lueProduct._GetColumnValue("SeriesCount"));
                     }
-                    if (num2 < num + this.tbHelpQty.Value)
+                    if (seriesCount < otherLinesQty + this.tbHelpQty.Value)
                     {
-                        text = string.Concat(new string[]
+                        message = string.Concat(new string[]
                         {
-                            text,
+                            message,
                             "'",
                             this.lueProduct.Text,
                             " материалын үлдэгдэл дутагдаж байна\nҮлдэгдэл = ",
-                            string.Format("{0:#,##0.##}", num2 - num),
+                            string.Format("{0:#,##0.##}", seriesCount - otherLinesQty),
                             " Таны оруулсан тоо ширхэгийг бууруулна уу?\n"
                         });
                     }
@@ -405,55 +405,55 @@ namespace Sto_Move_Zarlaga
                 {
                     // Series-mode check: each series row's ZarlagaQty plus matching quantities on
                     // other parent lines must fit in that row's SeriesCount.
-                    foreach (DataRow dataRow2 in this.dsProductDetails.Tables[this.tDescTable].Rows)
+                    foreach (DataRow detailRow in this.dsProductDetails.Tables[this.tDescTable].Rows)
                     {
-                        decimal num3 = 0m;
-                        decimal d = 0m;
-                        if (!FormPlugin.NULL.Contains(dataRow2["SeriesCount"]))
+                        decimal seriesCount = 0m;
+                        decimal zarlagaQty = 0m;
+                        if (!FormPlugin.NULL.Contains(detailRow["SeriesCount"]))
                         {
-                            num3 = Convert.ToDecimal(dataRow2["SeriesCount"]);
+                            seriesCount = Convert.ToDecimal(detailRow["SeriesCount"]);
                         }
-                        if (!FormPlugin.NULL.Contains(dataRow2["ZarlagaQty"]))
+                        if (!FormPlugin.NULL.Contains(detailRow["ZarlagaQty"]))
                         {
-                            d = Convert.ToDecimal(dataRow2["ZarlagaQty"]);
+                            zarlagaQty = Convert.ToDecimal(detailRow["ZarlagaQty"]);
                         }
-                        decimal num4 = 0m;
-                        foreach (DataRow dataRow3 in this.parent_form.ds.Tables[this.parent_form.tMainTable].Rows)
+                        decimal otherLinesQty = 0m;
+                        foreach (DataRow lineRow in this.parent_form.ds.Tables[this.parent_form.tMainTable].Rows)
                         {
-                            if (dataRow3["Code"].ToString().Trim() == text2 && Convert.ToInt32(dataRow3["Id"]) != this.i_ID && dataRow2["SeriesCode"].ToString() == dataRow3["SeriesCode"].ToString() && string.Format("{0:yyyy/MM/dd}", dataRow2["StartDate"]) == string.Format("{0:yyyy/MM/dd}", dataRow3["StartDate"]))
+                            if (lineRow["Code"].ToString().Trim() == productCode && Convert.ToInt32(lineRow["Id"]) != this.i_ID && detailRow["SeriesCode"].ToString() == lineRow["SeriesCode"].ToString() && string.Format("{0:yyyy/MM/dd}", detailRow["StartDate"]) == string.Format("{0:yyyy/MM/dd}", lineRow["StartDate"]))
                             {
-                                num4 += Convert.ToDecimal(dataRow3["Quantity"]);
+                                otherLinesQty += Convert.ToDecimal(lineRow["Quantity"]);
                             }
                         }
-                        if (num3 < d + num4)
+                        if (seriesCount < zarlagaQty + otherLinesQty)
                         {
-                            if (num4 == 0m)
+                            if (otherLinesQty == 0m)
                             {
-                                text = string.Concat(new object[]
+                                message = string.Concat(new object[]
                                 {
-                                    text,
+                                    message,
                                     "'",
-                                    dataRow2["SeriesCode"].ToString(),
+                                    detailRow["SeriesCode"].ToString(),
                                     " Огноо: ",
-                                    string.Format("{0:yyyy/MM/dd}", dataRow2["StartDate"]),
+                                    string.Format("{0:yyyy/MM/dd}", detailRow["StartDate"]),
                                     " Үлдэгдэл дутагдаж байна\nҮлдэгдэл = ",
-                                    string.Format("{0:#,##0.##}", num3),
+                                    string.Format("{0:#,##0.##}", seriesCount),
                                     " Та бараа материал сонгоно уу\n"
                                 });
                             }
                             else
                             {
-                                text = string.Concat(new object[]
+                                message = string.Concat(new object[]
                                 {
-                                    text,
+                                    message,
                                     "'",
-                                    dataRow2["SeriesCode"].ToString(),
+                                    detailRow["SeriesCode"].ToString(),
                                     " Огноо: ",
-                                    string.Format("{0:yyyy/MM/dd}", dataRow2["StartDate"]),
+                                    string.Format("{0:yyyy/MM/dd}", detailRow["StartDate"]),
                                     " Үлдэгдэл дутагдаж байна\nҮлдэгдэл = ",
-                                    string.Format("{0:#,##0.##}", num3),
+                                    string.Format("{0:#,##0.##}", seriesCount),
                                     " - Таны оруулсан ",
-                                    string.Format("{0:#,##0.##}", num4),
+                                    string.Format("{0:#,##0.##}", otherLinesQty),
                                     " Та бараа материал сонгоно уу?\n"
                                 });
                             }
@@ -467,25 +467,25 @@ namespace Sto_Move_Zarlaga
                 // typed quantity once both are rounded to 4 decimals, e.g. 2.00004 and 2 pass.
                 if (this.dsProductDetails.Tables[this.tDescTable].Rows.Count == 0)
                 {
-                    text += "-Үлдэгдэл дутагдаж байна\n";
+                    message += "-Үлдэгдэл дутагдаж байна\n";
                 }
                 else
                 {
-                    decimal num5 = 0m;
-                    foreach (DataRow dataRow4 in this.dsProductDetails.Tables[this.tDescTable].Rows)
+                    decimal totalZarlagaQty = 0m;
+                    foreach (DataRow detailRow in this.dsProductDetails.Tables[this.tDescTable].Rows)
                     {
-                        if (!FormPlugin.NULL.Contains(dataRow4["ZarlagaQty"]))
+                        if (!FormPlugin.NULL.Contains(detailRow["ZarlagaQty"]))
                         {
-                            num5 += Convert.ToDecimal(dataRow4["ZarlagaQty"]);
+                            totalZarlagaQty += Convert.ToDecimal(detailRow["ZarlagaQty"]);
                         }
                     }
-                    if (Math.Round(this.tbHelpQty.Value, 4) != Math.Round(num5, 4))
+                    if (Math.Round(this.tbHelpQty.Value, 4) != Math.Round(totalZarlagaQty, 4))
                     {
-                        text = string.Concat(new string[]
+                        message = string.Concat(new string[]
                         {
-                            text,
+                            message,
                             "-Үүссэн мөрөөс  ",
-                            string.Format("{0:#,##0.##}", num5),
+                            string.Format("{0:#,##0.##}", totalZarlagaQty),
                             " ЗЗХ-г хувиарлаж чадахгүй байна\n Үлдэгдэлгүй бараа материал сонгоно уу\n"
                         });
                     }
@@ -493,15 +493,15 @@ namespace Sto_Move_Zarlaga
             }
             // All problems are collected and shown in one message. Nothing is saved while any
             // exists.
-            if (text != string.Empty)
+            if (message != string.Empty)
             {
-                FormPlugin.SetOrShowErrMsg(text);
+                FormPlugin.SetOrShowErrMsg(message);
                 return;
             }
             if (this.i_ID == -1)
             {
-                SqlCommand sqlCommand = new SqlCommand(string.Empty, this.Conn);
-                sqlCommand.CommandText = "INSERT INTO UsageLine(Barcode, Code, Quantity, Sum, Details, CreatedDate, BalAutoCode, BalDate, CreatedUserID, Price, SeriesCode, StartDate) VALUES(@Barcode, @ProductCode, @Quantity, @Price, @Details, @Date, @BalAutoCode, @BalDate, @UserID, @ZarlagaHuvi, @SeriesCode, @StartDate); SELECT @@IDENTITY;";
+                SqlCommand insertCommand = new SqlCommand(string.Empty, this.Conn);
+                insertCommand.CommandText = "INSERT INTO UsageLine(Barcode, Code, Quantity, Sum, Details, CreatedDate, BalAutoCode, BalDate, CreatedUserID, Price, SeriesCode, StartDate) VALUES(@Barcode, @ProductCode, @Quantity, @Price, @Details, @Date, @BalAutoCode, @BalDate, @UserID, @ZarlagaHuvi, @SeriesCode, @StartDate); SELECT @@IDENTITY;";
                 // Plain mode has no series rows. One empty-series row carries tbQty as ZarlagaHuvi
                 // and the typed quantity, so the loop below inserts exactly one line.
                 if (this.dsProductDetails.Tables[this.tDescTable].Rows.Count == 0)
@@ -515,68 +515,68 @@ namespace Sto_Move_Zarlaga
                 // parent grid below.
                 for (int i = this.dsProductDetails.Tables[this.tDescTable].Rows.Count - 1; i >= 0; i--)
                 {
-                    DataRow dataRow5 = this.dsProductDetails.Tables[this.tDescTable].Rows[i];
-                    sqlCommand.Parameters.Clear();
-                    sqlCommand.Parameters.Add("@Barcode", SqlDbType.NVarChar, 200).Value = this.tbBarcode.Text.Trim();
-                    sqlCommand.Parameters.Add("@ProductCode", SqlDbType.NVarChar, 200).Value = this.lueProduct._GetColumnValue("Code").ToString();
-                    sqlCommand.Parameters.Add("@Quantity", SqlDbType.Decimal).Value = dataRow5["ZarlagaQty"];
-                    sqlCommand.Parameters.Add("@Price", SqlDbType.Decimal).Value = this.tbHelpPrice.Value;
-                    sqlCommand.Parameters.Add("@Details", SqlDbType.NVarChar, 200).Value = this.meDescription.Text.Trim();
+                    DataRow detailRow = this.dsProductDetails.Tables[this.tDescTable].Rows[i];
+                    insertCommand.Parameters.Clear();
+                    insertCommand.Parameters.Add("@Barcode", SqlDbType.NVarChar, 200).Value = this.tbBarcode.Text.Trim();
+                    insertCommand.Parameters.Add("@ProductCode", SqlDbType.NVarChar, 200).Value = this.lueProduct._GetColumnValue("Code").ToString();
+                    insertCommand.Parameters.Add("@Quantity", SqlDbType.Decimal).Value = detailRow["ZarlagaQty"];
+                    insertCommand.Parameters.Add("@Price", SqlDbType.Decimal).Value = this.tbHelpPrice.Value;
+                    insertCommand.Parameters.Add("@Details", SqlDbType.NVarChar, 200).Value = this.meDescription.Text.Trim();
                     // CreatedDate comes from the client clock, not the server's.
-                    sqlCommand.Parameters.Add("@Date", SqlDbType.DateTime).Value = DateTime.Now;
-                    sqlCommand.Parameters.Add("@BalAutoCode", SqlDbType.NVarChar, 200).Value = DBNull.Value;
-                    sqlCommand.Parameters.Add("@BalDate", SqlDbType.DateTime).Value = DBNull.Value;
+                    insertCommand.Parameters.Add("@Date", SqlDbType.DateTime).Value = DateTime.Now;
+                    insertCommand.Parameters.Add("@BalAutoCode", SqlDbType.NVarChar, 200).Value = DBNull.Value;
+                    insertCommand.Parameters.Add("@BalDate", SqlDbType.DateTime).Value = DBNull.Value;
                     // A line gets either BalAutoCode from full_id or BalDate from systemdate,
                     // never both.
                     if (this.full_id != string.Empty)
                     {
-                        sqlCommand.Parameters["@BalAutoCode"].Value = this.full_id;
+                        insertCommand.Parameters["@BalAutoCode"].Value = this.full_id;
                     }
                     else
                     {
-                        sqlCommand.Parameters["@BalDate"].Value = this.systemdate;
+                        insertCommand.Parameters["@BalDate"].Value = this.systemdate;
                     }
-                    sqlCommand.Parameters.Add("@UserID", SqlDbType.Int).Value = PluginInterface.FormPlugin.UserID;
-                    if (!FormPlugin.NULL.Contains(dataRow5["ZarlagaHuvi"]))
+                    insertCommand.Parameters.Add("@UserID", SqlDbType.Int).Value = PluginInterface.FormPlugin.UserID;
+                    if (!FormPlugin.NULL.Contains(detailRow["ZarlagaHuvi"]))
                     {
-                        sqlCommand.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = dataRow5["ZarlagaHuvi"];
-                    }
-                    else
-                    {
-                        sqlCommand.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = DBNull.Value;
-                    }
-                    if (!FormPlugin.NULL.Contains(dataRow5["SeriesCode"]))
-                    {
-                        sqlCommand.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = dataRow5["SeriesCode"];
+                        insertCommand.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = detailRow["ZarlagaHuvi"];
                     }
                     else
                     {
-                        sqlCommand.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = DBNull.Value;
+                        insertCommand.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = DBNull.Value;
                     }
-                    if (!FormPlugin.NULL.Contains(dataRow5["StartDate"]))
+                    if (!FormPlugin.NULL.Contains(detailRow["SeriesCode"]))
                     {
-                        sqlCommand.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = dataRow5["StartDate"];
+                        insertCommand.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = detailRow["SeriesCode"];
                     }
                     else
                     {
-                        sqlCommand.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = DBNull.Value;
+                        insertCommand.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = DBNull.Value;
+                    }
+                    if (!FormPlugin.NULL.Contains(detailRow["StartDate"]))
+                    {
+                        insertCommand.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = detailRow["StartDate"];
+                    }
+                    else
+                    {
+                        insertCommand.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = DBNull.Value;
                     }
                     // A failure stops the loop here. Rows inserted in earlier passes stay in the
                     // database.
                     try
                     {
-                        this.i_ID = Convert.ToInt32(sqlCommand.ExecuteScalar());
+                        this.i_ID = Convert.ToInt32(insertCommand.ExecuteScalar());
                     }
                     catch (Exception ex)
                     {
-                        sqlCommand.Parameters.Clear();
-                        sqlCommand.Dispose();
+                        insertCommand.Parameters.Clear();
+                        insertCommand.Dispose();
                         FormPlugin.SetOrShowErrMsg("Хадгалахад алдаа гарлаа. " + ex.Message);
                         return;
                     }
                 }
-                sqlCommand.Parameters.Clear();
-                sqlCommand.Dispose();
+                insertCommand.Parameters.Clear();
+                insertCommand.Dispose();
                 this.IsDBChanged = true;
                 if (this.parent_form != null)
                 {
@@ -590,20 +590,20 @@ namespace Sto_Move_Zarlaga
                 // _choosed_id through the EditValueChanged sync.
                 if (!this.isHRAuto)
                 {
-                    decimal num6 = 0m;
+                    decimal seriesCount = 0m;
                     if (!FormPlugin.NULL.Contains(this.lueProduct._GetColumnValue("SeriesCount")))
                     {
-                        num6 = Convert.ToDecimal(this.lueProduct._GetColumnValue("SeriesCount"));
+                        seriesCount = Convert.ToDecimal(this.lueProduct._GetColumnValue("SeriesCount"));
                     }
-                    DataRow[] array = this.lueProduct.ds.Tables[0].Select("Id=" + this.lueProduct._choosed_id.ToString());
-                    if (array.Length != 0)
+                    DataRow[] productRows = this.lueProduct.ds.Tables[0].Select("Id=" + this.lueProduct._choosed_id.ToString());
+                    if (productRows.Length != 0)
                     {
-                        array[0]["SeriesCount"] = num6 - this.tbHelpQty.Value;
+                        productRows[0]["SeriesCount"] = seriesCount - this.tbHelpQty.Value;
                     }
-                    DataRow[] array2 = this.lueGroup.ds.Tables[0].Select("Id=" + this.lueGroup._choosed_id.ToString());
-                    if (array2.Length != 0)
+                    DataRow[] groupRows = this.lueGroup.ds.Tables[0].Select("Id=" + this.lueGroup._choosed_id.ToString());
+                    if (groupRows.Length != 0)
                     {
-                        array2[0]["SeriesCount"] = num6 - this.tbHelpQty.Value;
+                        groupRows[0]["SeriesCount"] = seriesCount - this.tbHelpQty.Value;
                     }
                 }
                 // Add mode keeps the dialog open for the next line. i_ID goes back to -1, the
@@ -624,52 +624,52 @@ namespace Sto_Move_Zarlaga
                 this.AcceptButton = null;
                 return;
             }
-            SqlCommand sqlCommand2 = new SqlCommand(string.Empty, this.Conn);
-            sqlCommand2.CommandText = "UPDATE UsageLine SET Quantity=@Quantity, Sum=@Price, Details=@Details, ModifiedDate=@Date, ModifiedUserID=@UserID, Price=@ZarlagaHuvi, SeriesCode=@SeriesCode, StartDate=@StartDate WHERE ID=" + this.i_ID.ToString();
-            sqlCommand2.Parameters.Add("@Quantity", SqlDbType.Decimal).Value = this.tbHelpQty.Text.Trim();
-            sqlCommand2.Parameters.Add("@Price", SqlDbType.Decimal).Value = this.tbHelpPrice.Value;
-            sqlCommand2.Parameters.Add("@Details", SqlDbType.NVarChar, 200).Value = this.meDescription.Text.Trim();
-            sqlCommand2.Parameters.Add("@Date", SqlDbType.DateTime).Value = DateTime.Now;
-            sqlCommand2.Parameters.Add("@UserID", SqlDbType.Int).Value = PluginInterface.FormPlugin.UserID;
+            SqlCommand updateCommand = new SqlCommand(string.Empty, this.Conn);
+            updateCommand.CommandText = "UPDATE UsageLine SET Quantity=@Quantity, Sum=@Price, Details=@Details, ModifiedDate=@Date, ModifiedUserID=@UserID, Price=@ZarlagaHuvi, SeriesCode=@SeriesCode, StartDate=@StartDate WHERE ID=" + this.i_ID.ToString();
+            updateCommand.Parameters.Add("@Quantity", SqlDbType.Decimal).Value = this.tbHelpQty.Text.Trim();
+            updateCommand.Parameters.Add("@Price", SqlDbType.Decimal).Value = this.tbHelpPrice.Value;
+            updateCommand.Parameters.Add("@Details", SqlDbType.NVarChar, 200).Value = this.meDescription.Text.Trim();
+            updateCommand.Parameters.Add("@Date", SqlDbType.DateTime).Value = DateTime.Now;
+            updateCommand.Parameters.Add("@UserID", SqlDbType.Int).Value = PluginInterface.FormPlugin.UserID;
             if (!FormPlugin.NULL.Contains(this.tbQty.EditValue))
             {
-                sqlCommand2.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = this.tbQty.Value;
+                updateCommand.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = this.tbQty.Value;
             }
             else
             {
-                sqlCommand2.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = DBNull.Value;
+                updateCommand.Parameters.Add("@ZarlagaHuvi", SqlDbType.Decimal).Value = DBNull.Value;
             }
             // Edit mode opens the chooser with is_choose_only_one_row, so only the first grid row
             // is written. An empty grid writes null series and date.
             if (this.dsProductDetails.Tables[this.tDescTable].Rows.Count > 0)
             {
-                sqlCommand2.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = FormPlugin.ISNULL(this.dsProductDetails.Tables[this.tDescTable].Rows[0]["SeriesCode"], DBNull.Value);
+                updateCommand.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = FormPlugin.ISNULL(this.dsProductDetails.Tables[this.tDescTable].Rows[0]["SeriesCode"], DBNull.Value);
             }
             else
             {
-                sqlCommand2.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = DBNull.Value;
+                updateCommand.Parameters.Add("@SeriesCode", SqlDbType.NVarChar, 200).Value = DBNull.Value;
             }
             if (this.dsProductDetails.Tables[this.tDescTable].Rows.Count > 0)
             {
-                sqlCommand2.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = FormPlugin.ISNULL(this.dsProductDetails.Tables[this.tDescTable].Rows[0]["StartDate"], DBNull.Value);
+                updateCommand.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = FormPlugin.ISNULL(this.dsProductDetails.Tables[this.tDescTable].Rows[0]["StartDate"], DBNull.Value);
             }
             else
             {
-                sqlCommand2.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = DBNull.Value;
+                updateCommand.Parameters.Add("@StartDate", SqlDbType.DateTime).Value = DBNull.Value;
             }
             try
             {
-                sqlCommand2.ExecuteNonQuery();
+                updateCommand.ExecuteNonQuery();
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                sqlCommand2.Parameters.Clear();
-                sqlCommand2.Dispose();
-                FormPlugin.SetOrShowErrMsg("Хадгалахад алдаа гарлаа. " + ex2.Message);
+                updateCommand.Parameters.Clear();
+                updateCommand.Dispose();
+                FormPlugin.SetOrShowErrMsg("Хадгалахад алдаа гарлаа. " + ex.Message);
                 return;
             }
-            sqlCommand2.Parameters.Clear();
-            sqlCommand2.Dispose();
+            updateCommand.Parameters.Clear();
+            updateCommand.Dispose();
             this.IsDBChanged = true;
             base.DialogResult = DialogResult.OK;
         }
@@ -701,8 +701,8 @@ namespace Sto_Move_Zarlaga
             if (this.dsProductDetails.Tables["dtProduct"].Rows.Count > 0)
             {
                 result = true;
-                DataRow dataRow = this.dsProductDetails.Tables["dtProduct"].Rows[0];
-                if (!FormPlugin.NULL.Contains(dataRow["NoBalance"]))
+                DataRow productRow = this.dsProductDetails.Tables["dtProduct"].Rows[0];
+                if (!FormPlugin.NULL.Contains(productRow["NoBalance"]))
                 {
                     if (product_name != string.Empty)
                     {
@@ -713,7 +713,7 @@ namespace Sto_Move_Zarlaga
                         FormPlugin.SetOrShowErrMsg("-" + full_code + " нэртэй бараа үлдэгдэлгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
                     }
                 }
-                if (!Convert.ToBoolean(dataRow["IsActive"]))
+                if (!Convert.ToBoolean(productRow["IsActive"]))
                 {
                     if (product_name != string.Empty)
                     {
@@ -805,17 +805,17 @@ namespace Sto_Move_Zarlaga
             this.tbQty.Value = 0m;
             // Barcodes are matched against the cached Product table, not the database. A new
             // barcode is seen only after fillBalInfo runs again.
-            DataRow[] array = this.dsProductDetails.Tables[this.tProduct].Select("Barcode ='" + FormPlugin.EscapeEqualOperator(this.tbBarcode.Text.Trim()) + "'");
-            if (array.Length != 0)
+            DataRow[] barcodeRows = this.dsProductDetails.Tables[this.tProduct].Select("Barcode ='" + FormPlugin.EscapeEqualOperator(this.tbBarcode.Text.Trim()) + "'");
+            if (barcodeRows.Length != 0)
             {
-                if (!Convert.ToBoolean(array[0]["IsActive"]))
+                if (!Convert.ToBoolean(barcodeRows[0]["IsActive"]))
                 {
                     this.tbBarcode.Select();
                     this.tbBarcode.SelectAll();
                     FormPlugin.SetOrShowErrMsg(this.tbBarcode.Text.Trim() + " баркодтой бараа идэвхгүй байна.\nИдэвхждэх боломжгүй тул дараагийн үйлдэл рүү шилжих боломжгүй!!");
                     return;
                 }
-                this.lueProduct._choosed_id = Convert.ToInt32(array[0]["Id"]);
+                this.lueProduct._choosed_id = Convert.ToInt32(barcodeRows[0]["Id"]);
                 this.tbHelpQty.Value = 1m;
                 this.tbHelpQty.Select();
                 this.tbHelpQty.SelectAll();
@@ -824,17 +824,17 @@ namespace Sto_Move_Zarlaga
             // The typed barcode is saved first. Clearing the product runs fillProductDetInfo
             // through lueProduct_EditValueChanged, and that empties tbBarcode when no product is
             // chosen. The text is written back on the next line.
-            string text = this.tbBarcode.EditValue.ToString().Trim();
+            string barcode = this.tbBarcode.EditValue.ToString().Trim();
             this.lueProduct._choosed_id = -1;
-            this.tbBarcode.EditValue = text;
-            PluginForms.FD1 fD = new PluginForms.FD1();
-            if (fD.ShowDialog() != DialogResult.OK)
+            this.tbBarcode.EditValue = barcode;
+            PluginForms.FD1 answerDialog = new PluginForms.FD1();
+            if (answerDialog.ShowDialog() != DialogResult.OK)
             {
-                fD.Dispose();
+                answerDialog.Dispose();
                 return;
             }
-            int answer_is = fD.answer_is;
-            fD.Dispose();
+            int answer_is = answerDialog.answer_is;
+            answerDialog.Dispose();
             // answer_is 1 adds the barcode through FAddBarcode and 2 creates a product through
             // FCreateProduct. Any other answer does nothing.
             if (answer_is == 1)
@@ -849,11 +849,11 @@ namespace Sto_Move_Zarlaga
                 }
                 PluginForms.FAddBarcode fAddBarcode = new PluginForms.FAddBarcode();
                 fAddBarcode.Conn = this.Conn;
-                fAddBarcode.tbBarcode.Text = text;
-                DataTable dataTable = new DataTable();
-                dataTable = this.lueGroup.ds.Tables[0].Copy();
-                fAddBarcode.lueProductCode.Properties.DataSource = dataTable;
-                fAddBarcode.lueProductName.Properties.DataSource = dataTable;
+                fAddBarcode.tbBarcode.Text = barcode;
+                DataTable productTable = new DataTable();
+                productTable = this.lueGroup.ds.Tables[0].Copy();
+                fAddBarcode.lueProductCode.Properties.DataSource = productTable;
+                fAddBarcode.lueProductName.Properties.DataSource = productTable;
                 if (fAddBarcode.ShowDialog() == DialogResult.OK)
                 {
                     this.fillBalInfo();
@@ -875,7 +875,7 @@ namespace Sto_Move_Zarlaga
                 fCreateProduct.Conn = this.Conn;
                 fCreateProduct.isEditable = this.isEditable;
                 fCreateProduct.warehouse_id = this.parent_form.bteFromWH._choosed_id;
-                fCreateProduct.tbBarCode.Text = text;
+                fCreateProduct.tbBarCode.Text = barcode;
                 fCreateProduct.tbBarCode.Properties.ReadOnly = true;
                 fCreateProduct.tbName.Select();
                 fCreateProduct.tbName.SelectAll();
@@ -938,10 +938,10 @@ namespace Sto_Move_Zarlaga
                 // no cached barcode leaves the box empty.
                 if (this.real_active_cntrl != this.tbBarcode)
                 {
-                    DataRow[] array = this.dsProductDetails.Tables[this.tProduct].Select("Id =" + this.lueProduct._choosed_id.ToString());
-                    if (array.Length != 0)
+                    DataRow[] barcodeRows = this.dsProductDetails.Tables[this.tProduct].Select("Id =" + this.lueProduct._choosed_id.ToString());
+                    if (barcodeRows.Length != 0)
                     {
-                        this.tbBarcode.Text = array[0]["Barcode"].ToString();
+                        this.tbBarcode.Text = barcodeRows[0]["Barcode"].ToString();
                         return;
                     }
                     this.tbBarcode.Text = string.Empty;
@@ -980,15 +980,15 @@ namespace Sto_Move_Zarlaga
             // document is confirmed.
             if (this.i_ID > -1)
             {
-                foreach (DataRow dataRow in this.dsProductDetails.Tables[this.tDescTable].Rows)
+                foreach (DataRow detailRow in this.dsProductDetails.Tables[this.tDescTable].Rows)
                 {
-                    DataRow dataRow2 = fChooseSeriesNo.dtTemp_Used_Series.NewRow();
-                    dataRow2["SeriesCode"] = dataRow["SeriesCode"];
-                    dataRow2["ZarlagaHuvi"] = dataRow["ZarlagaHuvi"];
-                    dataRow2["StartDate"] = dataRow["StartDate"];
-                    dataRow2["ZarlagaQty"] = dataRow["ZarlagaQty"];
-                    dataRow2["IsConfirmed"] = (this.parent_form.is_confirmed ? "true" : string.Empty);
-                    fChooseSeriesNo.dtTemp_Used_Series.Rows.Add(dataRow2);
+                    DataRow usedSeriesRow = fChooseSeriesNo.dtTemp_Used_Series.NewRow();
+                    usedSeriesRow["SeriesCode"] = detailRow["SeriesCode"];
+                    usedSeriesRow["ZarlagaHuvi"] = detailRow["ZarlagaHuvi"];
+                    usedSeriesRow["StartDate"] = detailRow["StartDate"];
+                    usedSeriesRow["ZarlagaQty"] = detailRow["ZarlagaQty"];
+                    usedSeriesRow["IsConfirmed"] = (this.parent_form.is_confirmed ? "true" : string.Empty);
+                    fChooseSeriesNo.dtTemp_Used_Series.Rows.Add(usedSeriesRow);
                 }
             }
             fChooseSeriesNo.tbQtyZarlaga.EditValue = this.tbHelpQty.EditValue;
@@ -997,17 +997,17 @@ namespace Sto_Move_Zarlaga
                 // On OK the grid is replaced with the rows ticked Selected in the chooser. On
                 // cancel it is left unchanged.
                 this.dsProductDetails.Tables[this.tDescTable].Rows.Clear();
-                foreach (DataRow dataRow3 in fChooseSeriesNo.ds.Tables[fChooseSeriesNo.tSeries].Rows)
+                foreach (DataRow seriesRow in fChooseSeriesNo.ds.Tables[fChooseSeriesNo.tSeries].Rows)
                 {
-                    if (!FormPlugin.NULL.Contains(dataRow3["Selected"]) && Convert.ToBoolean(dataRow3["Selected"]))
+                    if (!FormPlugin.NULL.Contains(seriesRow["Selected"]) && Convert.ToBoolean(seriesRow["Selected"]))
                     {
-                        DataRow dataRow4 = this.dsProductDetails.Tables[this.tDescTable].NewRow();
-                        dataRow4["SeriesCode"] = dataRow3["SeriesCode"];
-                        dataRow4["ZarlagaHuvi"] = dataRow3["ZarlagaHuvi"];
-                        dataRow4["StartDate"] = dataRow3["StartDate"];
-                        dataRow4["SeriesCount"] = dataRow3["SeriesCount"];
-                        dataRow4["ZarlagaQty"] = dataRow3["ZarlagaQty"];
-                        this.dsProductDetails.Tables[this.tDescTable].Rows.Add(dataRow4);
+                        DataRow detailRow = this.dsProductDetails.Tables[this.tDescTable].NewRow();
+                        detailRow["SeriesCode"] = seriesRow["SeriesCode"];
+                        detailRow["ZarlagaHuvi"] = seriesRow["ZarlagaHuvi"];
+                        detailRow["StartDate"] = seriesRow["StartDate"];
+                        detailRow["SeriesCount"] = seriesRow["SeriesCount"];
+                        detailRow["ZarlagaQty"] = seriesRow["ZarlagaQty"];
+                        this.dsProductDetails.Tables[this.tDescTable].Rows.Add(detailRow);
                     }
                 }
                 this.tbHelpQty.Value = fChooseSeriesNo.tbQtyZarlaga.Value;
@@ -1025,13 +1025,13 @@ namespace Sto_Move_Zarlaga
         /// </summary>
         private void AddNullRow()
         {
-            DataRow dataRow = this.dsProductDetails.Tables[this.tDescTable].NewRow();
-            dataRow["SeriesCode"] = DBNull.Value;
-            dataRow["StartDate"] = DBNull.Value;
-            dataRow["ZarlagaHuvi"] = DBNull.Value;
-            dataRow["SeriesCount"] = 0;
-            dataRow["ZarlagaQty"] = 0;
-            this.dsProductDetails.Tables[this.tDescTable].Rows.Add(dataRow);
+            DataRow nullRow = this.dsProductDetails.Tables[this.tDescTable].NewRow();
+            nullRow["SeriesCode"] = DBNull.Value;
+            nullRow["StartDate"] = DBNull.Value;
+            nullRow["ZarlagaHuvi"] = DBNull.Value;
+            nullRow["SeriesCount"] = 0;
+            nullRow["ZarlagaQty"] = 0;
+            this.dsProductDetails.Tables[this.tDescTable].Rows.Add(nullRow);
         }
 
         private void setForGroup()
@@ -1067,11 +1067,11 @@ namespace Sto_Move_Zarlaga
             }
             for (int i = 0; i < this.dsProductDetails.Tables[this.tDescTable].Rows.Count; i++)
             {
-                DataRow dataRow = this.dsProductDetails.Tables[this.tDescTable].Rows[i];
+                DataRow detailRow = this.dsProductDetails.Tables[this.tDescTable].Rows[i];
                 decimal available = 0m;
-                if (!FormPlugin.NULL.Contains(dataRow["SeriesCount"]))
+                if (!FormPlugin.NULL.Contains(detailRow["SeriesCount"]))
                 {
-                    available = Convert.ToDecimal(dataRow["SeriesCount"]);
+                    available = Convert.ToDecimal(detailRow["SeriesCount"]);
                 }
                 // Greedy split of the typed quantity over the series rows, in table order. Each
                 // row takes what it holds until the remainder fits. The last row takes whatever is
@@ -1080,7 +1080,7 @@ namespace Sto_Move_Zarlaga
                 // gives 4, 6.
                 decimal used = (available >= rest) ? rest : ((i < this.dsProductDetails.Tables[this.tDescTable].Rows.Count - 1) ? available : rest);
                 rest -= used;
-                dataRow["ZarlagaQty"] = used;
+                detailRow["ZarlagaQty"] = used;
             }
         }
 
@@ -1134,9 +1134,9 @@ namespace Sto_Move_Zarlaga
                     this.check_product(this.lueGroup.Text.Trim(), string.Empty);
                     // Resetting _choosed_id may replace the picker's text, so the typed code is
                     // saved and written back for the user to correct.
-                    string text = this.lueGroup.Text.Trim();
+                    string typedCode = this.lueGroup.Text.Trim();
                     this.lueGroup._choosed_id = -1;
-                    this.lueGroup.Text = text;
+                    this.lueGroup.Text = typedCode;
                     return;
                 }
                 this.tbHelpQty.Value = 1m;
@@ -1160,9 +1160,9 @@ namespace Sto_Move_Zarlaga
                 }
                 if (this.lueProduct.ds.Tables[0].Select("Name = '" + FormPlugin.EscapeEqualOperator(this.lueProduct.Text.Trim()) + "'").Length == 0)
                 {
-                    bool flag = this.check_product(string.Empty, this.lueProduct.Text.Trim());
+                    bool productFound = this.check_product(string.Empty, this.lueProduct.Text.Trim());
                     // No is the default button, so pressing Enter again does not create a product.
-                    if (!flag && MessageBox.Show(this.lueProduct.Text.Trim() + " Үүсгэсэн мөрөөс үүссэн бараа нь шинэ бараа байна. Баркодоо шүүрэн аваад бараа үүсгэх үү?", "Асуултаа", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+                    if (!productFound && MessageBox.Show(this.lueProduct.Text.Trim() + " Үүсгэсэн мөрөөс үүссэн бараа нь шинэ бараа байна. Баркодоо шүүрэн аваад бараа үүсгэх үү?", "Асуултаа", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         PluginForms.FCreateProduct fCreateProduct = new PluginForms.FCreateProduct();
                         fCreateProduct.Conn = this.Conn;
@@ -1178,28 +1178,28 @@ namespace Sto_Move_Zarlaga
                             this.fillBalInfo();
                             this.lueGroup__dbchange();
                             this.lueProduct__dbchange();
-                            string text = fCreateProduct.tbName.Text.Trim();
+                            string productName = fCreateProduct.tbName.Text.Trim();
                             fCreateProduct.Dispose();
                             // After the lists reload, the new product is picked by exact name. No
                             // match leaves the picker unchanged.
-                            if (this.lueProduct.ds.Tables[0].Select("Name = '" + FormPlugin.EscapeEqualOperator(text) + "'").Length != 0)
+                            if (this.lueProduct.ds.Tables[0].Select("Name = '" + FormPlugin.EscapeEqualOperator(productName) + "'").Length != 0)
                             {
-                                this.lueProduct._choosed_id = Convert.ToInt32(this.lueProduct.ds.Tables[0].Select("Name = '" + FormPlugin.EscapeEqualOperator(text) + "'")[0]["Id"]);
+                                this.lueProduct._choosed_id = Convert.ToInt32(this.lueProduct.ds.Tables[0].Select("Name = '" + FormPlugin.EscapeEqualOperator(productName) + "'")[0]["Id"]);
                             }
                         }
                         else
                         {
-                            string text2 = this.lueProduct.Text.Trim();
+                            string typedName = this.lueProduct.Text.Trim();
                             this.lueProduct._choosed_id = -1;
-                            this.lueProduct.Text = text2;
+                            this.lueProduct.Text = typedName;
                             fCreateProduct.Dispose();
                         }
                     }
                     else
                     {
-                        string text3 = this.lueProduct.Text.Trim();
+                        string typedName = this.lueProduct.Text.Trim();
                         this.lueProduct._choosed_id = -1;
-                        this.lueProduct.Text = text3;
+                        this.lueProduct.Text = typedName;
                         return;
                     }
                 }
