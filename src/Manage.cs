@@ -161,40 +161,40 @@ namespace Sto_Move_Zarlaga
 
         #region Private Functions
 
-        private void gvGridLines_RowCellStyle(Object e, RowCellStyleEventArgs ev)
+        private void gvGridLines_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            GridView view = e as GridView;
+            GridView view = sender as GridView;
             // Selected cells are repainted so a multi-cell selection stays visible for copying.
-            if (view.IsCellSelected(ev.RowHandle, ev.Column))
+            if (view.IsCellSelected(e.RowHandle, e.Column))
             {
-                ev.Appearance.BackColor = System.Drawing.Color.Blue;
-                ev.Appearance.ForeColor = System.Drawing.Color.White;
+                e.Appearance.BackColor = System.Drawing.Color.Blue;
+                e.Appearance.ForeColor = System.Drawing.Color.White;
             }
         }
 
         /// <summary>
         /// GVGRIDLINES KEYDOWN EVENT: сонгосон мөрүүдийг шууд Excel рүү хуулна. Нийт хуудсыг хуулахад хэт удаадаг
         /// </summary>
-        private void gvGridLines_KeyDown(Object e, KeyEventArgs ev)
+        private void gvGridLines_KeyDown(object sender, KeyEventArgs e)
         {
-            GridView view = e as GridView;
+            GridView view = sender as GridView;
             // Ctrl+C and Ctrl+Insert copy the selected cells only when no cell is being edited.
             // Otherwise the editor keeps its own copy.
-            if (ev.Control)
+            if (e.Control)
             {
-                if (ev.KeyCode == Keys.C || ev.KeyCode == Keys.Insert)
+                if (e.KeyCode == Keys.C || e.KeyCode == Keys.Insert)
                 {
                     if (view.IsEditing == false)
                     {
                         Clipboard.SetDataObject(GetSelected(view));
-                        ev.Handled = true;
+                        e.Handled = true;
                         return;
                     }
                 }
             }
 
             // Enter opens the focused line, as the Open button does, only while that button is enabled.
-            if (ev.KeyCode == Keys.Return && bbiOpen.Enabled)
+            if (e.KeyCode == Keys.Return && bbiOpen.Enabled)
             {
                 bbiOpen_ItemClick(null, null);
             }
@@ -694,7 +694,7 @@ namespace Sto_Move_Zarlaga
             isLoading = false;
         }
 
-        private void Manage_FormClosed(Object e, FormClosedEventArgs ev)
+        private void Manage_FormClosed(object sender, FormClosedEventArgs e)
         {
             #region save values to be returned
             // The caller receives the final document id and whether the database was changed.
@@ -738,7 +738,7 @@ namespace Sto_Move_Zarlaga
             #endregion reselect first row out of two
         }
 
-        private void bteFromWH_EditValueChanged(Object e, EventArgs ev)
+        private void bteFromWH_EditValueChanged(object sender, EventArgs e)
         {
             // Each flag starts from false and is turned on only by a non-null value in the chosen
             // warehouse row.
@@ -1031,12 +1031,12 @@ namespace Sto_Move_Zarlaga
             return true;
         }
 
-        private bool CreateAccMove(SqlTransaction transactionName)
+        private bool CreateAccMove(SqlTransaction trn)
         {
             SqlCommand cmd = new SqlCommand("Sto_Move_Position_BudgetManageByMonth", Conn);
             cmd.CommandType = CommandType.StoredProcedure;
             cmd.CommandTimeout = 600;
-            cmd.Transaction = transactionName;
+            cmd.Transaction = trn;
             cmd.Parameters.Add("@data_id", SqlDbType.NVarChar, 200).Value = full_id;
             cmd.Parameters.Add("@User_id", SqlDbType.Int).Value = UserID;
             try
@@ -1045,7 +1045,7 @@ namespace Sto_Move_Zarlaga
             }
             catch (Exception ex)
             {
-                try { transactionName.Rollback(); }
+                try { trn.Rollback(); }
                 catch { }
                 if (isOBModified)
                 {
@@ -1065,15 +1065,15 @@ namespace Sto_Move_Zarlaga
 
         private bool InountCreateCheck(SqlTransaction trn)
         {
-            bool IsInVar = false;
+            bool isCallerTransaction = false;
             // A transaction whose Connection is null has already been committed or rolled back.
             // Only a live one is joined, and its commit is left to the caller. Otherwise this
             // method opens and commits its own.
             if (trn != null && trn.Connection != null)
             {
-                IsInVar = true;
+                isCallerTransaction = true;
             }
-            if (!IsInVar)
+            if (!isCallerTransaction)
             {
                 trn = Conn.BeginTransaction();
             }
@@ -1106,7 +1106,7 @@ namespace Sto_Move_Zarlaga
             }
             sqlCmd.Parameters.Clear();
             sqlCmd.Dispose();
-            if (!IsInVar)
+            if (!isCallerTransaction)
             {
                 trn.Commit();
             }
@@ -1115,14 +1115,14 @@ namespace Sto_Move_Zarlaga
 
         private bool UpdateCreateCheck(SqlTransaction trn)
         {
-            bool IsInVar = false;
+            bool isCallerTransaction = false;
             // This method joins a live transaction and commits only a transaction it opened
             // itself.
             if (trn != null && trn.Connection != null)
             {
-                IsInVar = true;
+                isCallerTransaction = true;
             }
-            if (!IsInVar)
+            if (!isCallerTransaction)
             {
                 trn = Conn.BeginTransaction();
             }
@@ -1154,7 +1154,7 @@ namespace Sto_Move_Zarlaga
             }
             sqlCmd.Parameters.Clear();
             sqlCmd.Dispose();
-            if (!IsInVar)
+            if (!isCallerTransaction)
             {
                 trn.Commit();
             }
@@ -1296,7 +1296,7 @@ namespace Sto_Move_Zarlaga
 
         #region Button Events
 
-        private void bbiNew_ItemClick(Object e, ItemClickEventArgs ev)
+        private void bbiNew_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (full_id != string.Empty && !is_can_repair_others && CreatedUserID != UserID)
             {
@@ -1320,7 +1320,7 @@ namespace Sto_Move_Zarlaga
             f.Dispose();
         }
 
-        private void bbiOpen_ItemClick(Object e, ItemClickEventArgs ev)
+        private void bbiOpen_ItemClick(object sender, ItemClickEventArgs e)
         {
             if (bteFromWH._choosed_id < 0)
             {
@@ -1365,7 +1365,7 @@ namespace Sto_Move_Zarlaga
             f.Dispose();
         }
 
-        private void bbiDelete_ItemClick(Object e, ItemClickEventArgs ev)
+        private void bbiDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
             int id = -1;
             if (gvGridLines.FocusedRowHandle >= 0)
@@ -1411,10 +1411,10 @@ namespace Sto_Move_Zarlaga
             LoadTable();
         }
 
-        private void gcGridLines_MouseDoubleClick(Object e, MouseEventArgs ev)
+        private void gcGridLines_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Clicks that _MouseCheck rejects are ignored.
-            if (!PluginInterface._static._MouseCheck(ev, gvGridLines))
+            if (!PluginInterface._static._MouseCheck(e, gvGridLines))
             {
                 return;
             }
@@ -1425,19 +1425,19 @@ namespace Sto_Move_Zarlaga
             }
         }
 
-        private void zOpen_linik_Click(Object e, EventArgs ev)
+        private void zOpen_linik_Click(object sender, EventArgs e)
         {
             bbiOpen_ItemClick(null, null);
         }
 
-        private void zDelete_linik_Click(Object e, EventArgs ev)
+        private void zDelete_linik_Click(object sender, EventArgs e)
         {
             bbiDelete_ItemClick(null, null);
         }
 
-        private void bteReq_ButtonClick(Object e, ButtonPressedEventArgs ev)
+        private void bteReq_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            if (ev.Button.Kind == ButtonPredefines.Ellipsis)
+            if (e.Button.Kind == ButtonPredefines.Ellipsis)
             {
                 int req_id = -1;
                 try
@@ -1446,31 +1446,31 @@ namespace Sto_Move_Zarlaga
                     req_id = Convert.ToInt32(bteReq.EditValue);
                 }
                 catch { }
-                object[] oBud = { req_id, UserID };
-                object[] oo = PluginInterface.FormPlugin.ShowModule("Sto_Shaardah_Engineer", oBud).resultList;
+                object[] moduleParams = { req_id, UserID };
+                object[] moduleResult = PluginInterface.FormPlugin.ShowModule("Sto_Shaardah_Engineer", moduleParams).resultList;
                 // A null result means the module was closed without doing anything.
-                if (oo == null)
+                if (moduleResult == null)
                 {
                     MessageBox.Show("Ямар ч нэмэлт үйлдэл хийгдээгүй тул цонх хаалаа");
                     return;
                 }
-                if (oo.Length > 1)
+                if (moduleResult.Length > 1)
                 {
                     // Slot 1 true means requests were changed, so the lookup source is reloaded
                     // before slot 0 is selected.
-                    if (!NULL.Contains(oo[1]) && Convert.ToBoolean(oo[1]))
+                    if (!NULL.Contains(moduleResult[1]) && Convert.ToBoolean(moduleResult[1]))
                     {
                         DBRes.AddParam(new SqlParameter("@data_id", SqlDbType.NVarChar, 200)).Value = full_id;
                         DBRes.Fill(ds, "SELECT ID, ReqMainID FROM Sto_Move_Zarlaga WHERE ID = @data_id", "Sto_Move", CommandType.Text);
                         bteReq.Properties.DataSource = ds.Tables["Sto_Move"];
                     }
-                    if (!NULL.Contains(oo[0]) && Convert.ToInt32(oo[0]) > 0)
+                    if (!NULL.Contains(moduleResult[0]) && Convert.ToInt32(moduleResult[0]) > 0)
                     {
-                        bteReq.EditValue = Convert.ToInt32(oo[0]);
+                        bteReq.EditValue = Convert.ToInt32(moduleResult[0]);
                     }
                 }
             }
-            if (ev.Button.Kind == ButtonPredefines.Delete)
+            if (e.Button.Kind == ButtonPredefines.Delete)
             {
                 bteReq.EditValue = null;
             }
@@ -1545,7 +1545,7 @@ namespace Sto_Move_Zarlaga
             xtraTabControl1.SelectedTabPageIndex = 1;
         }
 
-        private void btnOpenAccMove_Click(Object e, EventArgs ev)
+        private void btnOpenAccMove_Click(object sender, EventArgs e)
         {
             PluginInterface.FormPlugin.Common_Output outp = PluginForms.SharedActions.OpenAccMoveOnForm("SHAARDAHZARLAGA", full_id, Conn);
             if (!outp.is_succeeded)
@@ -1741,9 +1741,9 @@ namespace Sto_Move_Zarlaga
             }
         }
 
-        private void gvGridLines_ShownEditor(Object e, EventArgs ev)
+        private void gvGridLines_ShownEditor(object sender, EventArgs e)
         {
-            GridView view = e as GridView;
+            GridView view = sender as GridView;
 
             if (view.FocusedRowHandle >= 0)
             {
@@ -1765,7 +1765,7 @@ namespace Sto_Move_Zarlaga
             }
         }
 
-        private void gvGridLines_HiddenEditor(Object e, EventArgs ev)
+        private void gvGridLines_HiddenEditor(object sender, EventArgs e)
         {
             if (dvLineItemIDFilter != null)
             {
@@ -1789,7 +1789,7 @@ namespace Sto_Move_Zarlaga
 
         #region Edit value changed
 
-        private void bteShaardah_ValueChanged(Object e)
+        private void bteShaardah_ValueChanged(object value)
         {
             // Values set while the form loads must not start the requisition import.
             if (isLoading)
