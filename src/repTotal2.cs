@@ -27,13 +27,13 @@ namespace Sto_Move_Zarlaga
 		private XRTableCell hdrSeries;
 		private XRTable tblDetail;
 		private XRTableRow rowDetail;
-		private XRTableCell lblExp;
-		private XRTableCell lblCode;
+		private XRTableCell lblLine;
+		private XRTableCell lblName;
 		private ReportFooterBand ReportFooter;
 		private XRTable tblTotal;
 		private XRTableRow rowTotal;
 		private XRTableCell cellTotalCaption;
-		private XRTableCell lblNew;
+		private XRTableCell cellTotalSeries;
 		private XRTable tblReceived;
 		private XRTableRow rowReceived;
 		private XRTableCell cellReceivedCaption;
@@ -44,24 +44,24 @@ namespace Sto_Move_Zarlaga
 		private XRTableCell cellReleasedSign;
 		private XRLine lineCut;
 		private XRPageBreak pageBreak;
-		private XRTableCell gr1;
-		private XRTableCell lblCod;
+		private XRTableCell lblSeries;
+		private XRTableCell lblQuantity;
 		private XRTableCell hdrQuantity;
 		private XRTableCell hdrPrice;
 		private XRTableCell lblPrice;
 		private XRTableCell lblRate;
-		private XRTableCell lblNp;
+		private XRTableCell cellTotalQuantity;
 		private PageFooterBand PageFooter;
 		private XRPageInfo pageInfoDate;
 		private XRPageInfo pageInfoNumber;
 		private XRTableCell hdrRate;
-		private XRTableCell lblQue;
+		private XRTableCell cellTotalPrice;
 		private XRTableCell cellTotalRate;
 		public XRLabel lbDate;
 		private XRTableCell hdrGroup;
-		private XRTableCell gr3;
+		private XRTableCell lblGroup;
 		private XRTableCell hdrSize;
-		private XRTableCell gr2;
+		private XRTableCell lblSize;
 
 		DataSet ds = new DataSet();
 		public DataTable dt = new DataTable();
@@ -76,7 +76,7 @@ namespace Sto_Move_Zarlaga
 			
 		}
 
-        private void  XtraReport1_BeforePrint(object sender, PrintEventArgs e)
+        private void  repTotal2_BeforePrint(object sender, PrintEventArgs e)
         {
 
             //------------------------------Фирма
@@ -100,26 +100,26 @@ namespace Sto_Move_Zarlaga
             DataMember = "StoreMove";
             // Bindings and summaries are added each time BeforePrint runs. Printing the same
             // instance again adds a second copy of each binding.
-            lblExp.DataBindings.Add("Text", ds, "line", "{0:0}");
-            gr2.DataBindings.Add("Text", ds, "size");
-            gr3.DataBindings.Add("Text", ds, "gr");
-            lblCode.DataBindings.Add("Text", ds, "name");
+            lblLine.DataBindings.Add("Text", ds, "line", "{0:0}");
+            lblSize.DataBindings.Add("Text", ds, "size");
+            lblGroup.DataBindings.Add("Text", ds, "gr");
+            lblName.DataBindings.Add("Text", ds, "name");
             // In "### ##0.00" the space is a literal character, not a group separator. So 1234.5
             // prints as "1 234.50", and 12.5 as " 12.50" with a leading space.
-            gr1.DataBindings.Add("Text", ds, "series", "{0:### ##0.00}");
-            lblCod.DataBindings.Add("Text", ds, "quantity", "{0:### ##0.00}");
+            lblSeries.DataBindings.Add("Text", ds, "series", "{0:### ##0.00}");
+            lblQuantity.DataBindings.Add("Text", ds, "quantity", "{0:### ##0.00}");
             lblPrice.DataBindings.Add("Text", ds, "price", "{0:### ##0.00}");
             lblRate.DataBindings.Add("Text", ds, "rate", "{0:0.00}");
             // The footer totals sum the same columns the detail row shows: series, quantity and
             // price. Rate has no total, so cellTotalRate stays empty.
-            lblNew.DataBindings.Add("Text", ds, "series");
+            cellTotalSeries.DataBindings.Add("Text", ds, "series");
             // SummaryRunning.Report makes the sum run over every row of the report, not per page.
             // For example, quantities 2 and 3.5 print as 5.50.
-            lblNew.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:### ##0.00}");
-            lblNp.DataBindings.Add("Text", ds, "quantity");
-            lblNp.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:### ##0.00}");
-            lblQue.DataBindings.Add("Text", ds, "price");
-            lblQue.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:### ##0.00}");
+            cellTotalSeries.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:### ##0.00}");
+            cellTotalQuantity.DataBindings.Add("Text", ds, "quantity");
+            cellTotalQuantity.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:### ##0.00}");
+            cellTotalPrice.DataBindings.Add("Text", ds, "price");
+            cellTotalPrice.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:### ##0.00}");
         }
 
         protected override void Dispose(bool disposing)
@@ -136,12 +136,12 @@ namespace Sto_Move_Zarlaga
             this.Detail = new DetailBand();
             this.tblDetail = new XRTable();
             this.rowDetail = new XRTableRow();
-            this.lblExp = new XRTableCell();
-            this.gr2 = new XRTableCell();
-            this.gr3 = new XRTableCell();
-            this.lblCode = new XRTableCell();
-            this.gr1 = new XRTableCell();
-            this.lblCod = new XRTableCell();
+            this.lblLine = new XRTableCell();
+            this.lblSize = new XRTableCell();
+            this.lblGroup = new XRTableCell();
+            this.lblName = new XRTableCell();
+            this.lblSeries = new XRTableCell();
+            this.lblQuantity = new XRTableCell();
             this.lblPrice = new XRTableCell();
             this.lblRate = new XRTableCell();
             this.TopMargin = new TopMarginBand();
@@ -175,9 +175,9 @@ namespace Sto_Move_Zarlaga
             this.tblTotal = new XRTable();
             this.rowTotal = new XRTableRow();
             this.cellTotalCaption = new XRTableCell();
-            this.lblNew = new XRTableCell();
-            this.lblNp = new XRTableCell();
-            this.lblQue = new XRTableCell();
+            this.cellTotalSeries = new XRTableCell();
+            this.cellTotalQuantity = new XRTableCell();
+            this.cellTotalPrice = new XRTableCell();
             this.cellTotalRate = new XRTableCell();
             this.lineCut = new XRLine();
             this.PageFooter = new PageFooterBand();
@@ -220,78 +220,78 @@ namespace Sto_Move_Zarlaga
             // rowDetail
             // 
             this.rowDetail.Cells.AddRange(new XRTableCell[] {
-            this.lblExp,
-            this.gr2,
-            this.gr3,
-            this.lblCode,
-            this.gr1,
-            this.lblCod,
+            this.lblLine,
+            this.lblSize,
+            this.lblGroup,
+            this.lblName,
+            this.lblSeries,
+            this.lblQuantity,
             this.lblPrice,
             this.lblRate});
             this.rowDetail.Name = "rowDetail";
             this.rowDetail.Weight = 0.7200000000000001D;
             // 
-            // lblExp
+            // lblLine
             // 
-            this.lblExp.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
-            this.lblExp.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.lblExp.Name = "lblExp";
-            this.lblExp.StylePriority.UseBorders = false;
-            this.lblExp.StylePriority.UseFont = false;
-            this.lblExp.Weight = 0.0847457627118644D;
+            this.lblLine.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
+            this.lblLine.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblLine.Name = "lblLine";
+            this.lblLine.StylePriority.UseBorders = false;
+            this.lblLine.StylePriority.UseFont = false;
+            this.lblLine.Weight = 0.0847457627118644D;
             // 
-            // gr2
+            // lblSize
             // 
-            this.gr2.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
-            this.gr2.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.gr2.Name = "gr2";
-            this.gr2.StylePriority.UseBorders = false;
-            this.gr2.StylePriority.UseFont = false;
-            this.gr2.Weight = 0.2987897305671531D;
+            this.lblSize.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
+            this.lblSize.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblSize.Name = "lblSize";
+            this.lblSize.StylePriority.UseBorders = false;
+            this.lblSize.StylePriority.UseFont = false;
+            this.lblSize.Weight = 0.2987897305671531D;
             // 
-            // gr3
+            // lblGroup
             // 
-            this.gr3.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
-            this.gr3.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.gr3.Name = "gr3";
-            this.gr3.StylePriority.UseBorders = false;
-            this.gr3.StylePriority.UseFont = false;
-            this.gr3.Weight = 0.30023368672036516D;
+            this.lblGroup.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
+            this.lblGroup.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblGroup.Name = "lblGroup";
+            this.lblGroup.StylePriority.UseBorders = false;
+            this.lblGroup.StylePriority.UseFont = false;
+            this.lblGroup.Weight = 0.30023368672036516D;
             // 
-            // lblCode
+            // lblName
             // 
-            this.lblCode.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
-            this.lblCode.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.lblCode.Name = "lblCode";
-            this.lblCode.StylePriority.UseBorders = false;
-            this.lblCode.StylePriority.UseFont = false;
-            this.lblCode.Weight = 0.4203272597987878D;
+            this.lblName.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Top)));
+            this.lblName.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblName.Name = "lblName";
+            this.lblName.StylePriority.UseBorders = false;
+            this.lblName.StylePriority.UseFont = false;
+            this.lblName.Weight = 0.4203272597987878D;
             // 
-            // gr1
+            // lblSeries
             // 
-            this.gr1.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Bottom)));
-            this.gr1.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.gr1.Name = "gr1";
-            this.gr1.Padding = new PaddingInfo(3, 2, 0, 0, 100F);
-            this.gr1.StylePriority.UseBorders = false;
-            this.gr1.StylePriority.UseFont = false;
-            this.gr1.StylePriority.UsePadding = false;
-            this.gr1.StylePriority.UseTextAlignment = false;
-            this.gr1.TextAlignment = TextAlignment.MiddleRight;
-            this.gr1.Weight = 0.30023354463681484D;
+            this.lblSeries.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Bottom)));
+            this.lblSeries.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblSeries.Name = "lblSeries";
+            this.lblSeries.Padding = new PaddingInfo(3, 2, 0, 0, 100F);
+            this.lblSeries.StylePriority.UseBorders = false;
+            this.lblSeries.StylePriority.UseFont = false;
+            this.lblSeries.StylePriority.UsePadding = false;
+            this.lblSeries.StylePriority.UseTextAlignment = false;
+            this.lblSeries.TextAlignment = TextAlignment.MiddleRight;
+            this.lblSeries.Weight = 0.30023354463681484D;
             // 
-            // lblCod
+            // lblQuantity
             // 
-            this.lblCod.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Bottom)));
-            this.lblCod.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.lblCod.Name = "lblCod";
-            this.lblCod.Padding = new PaddingInfo(3, 2, 0, 0, 100F);
-            this.lblCod.StylePriority.UseBorders = false;
-            this.lblCod.StylePriority.UseFont = false;
-            this.lblCod.StylePriority.UsePadding = false;
-            this.lblCod.StylePriority.UseTextAlignment = false;
-            this.lblCod.TextAlignment = TextAlignment.MiddleRight;
-            this.lblCod.Weight = 0.3002336888435739D;
+            this.lblQuantity.Borders = ((BorderSide)((BorderSide.Left | BorderSide.Bottom)));
+            this.lblQuantity.Font = new Font("Times New Roman", 7F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblQuantity.Name = "lblQuantity";
+            this.lblQuantity.Padding = new PaddingInfo(3, 2, 0, 0, 100F);
+            this.lblQuantity.StylePriority.UseBorders = false;
+            this.lblQuantity.StylePriority.UseFont = false;
+            this.lblQuantity.StylePriority.UsePadding = false;
+            this.lblQuantity.StylePriority.UseTextAlignment = false;
+            this.lblQuantity.TextAlignment = TextAlignment.MiddleRight;
+            this.lblQuantity.Weight = 0.3002336888435739D;
             // 
             // lblPrice
             // 
@@ -638,9 +638,9 @@ namespace Sto_Move_Zarlaga
             // 
             this.rowTotal.Cells.AddRange(new XRTableCell[] {
             this.cellTotalCaption,
-            this.lblNew,
-            this.lblNp,
-            this.lblQue,
+            this.cellTotalSeries,
+            this.cellTotalQuantity,
+            this.cellTotalPrice,
             this.cellTotalRate});
             this.rowTotal.Name = "rowTotal";
             this.rowTotal.Weight = 0.7200000000000001D;
@@ -659,44 +659,44 @@ namespace Sto_Move_Zarlaga
             this.cellTotalCaption.TextAlignment = TextAlignment.MiddleRight;
             this.cellTotalCaption.Weight = 1.1040966482992802D;
             // 
-            // lblNew
+            // cellTotalSeries
             // 
-            this.lblNew.Borders = BorderSide.Top;
-            this.lblNew.Font = new Font("Times New Roman", 7F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblNew.Name = "lblNew";
-            this.lblNew.Padding = new PaddingInfo(0, 2, 0, 0, 100F);
-            this.lblNew.StylePriority.UseBorders = false;
-            this.lblNew.StylePriority.UseFont = false;
-            this.lblNew.StylePriority.UsePadding = false;
-            this.lblNew.StylePriority.UseTextAlignment = false;
-            this.lblNew.TextAlignment = TextAlignment.MiddleRight;
-            this.lblNew.Weight = 0.3002337767710938D;
+            this.cellTotalSeries.Borders = BorderSide.Top;
+            this.cellTotalSeries.Font = new Font("Times New Roman", 7F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.cellTotalSeries.Name = "cellTotalSeries";
+            this.cellTotalSeries.Padding = new PaddingInfo(0, 2, 0, 0, 100F);
+            this.cellTotalSeries.StylePriority.UseBorders = false;
+            this.cellTotalSeries.StylePriority.UseFont = false;
+            this.cellTotalSeries.StylePriority.UsePadding = false;
+            this.cellTotalSeries.StylePriority.UseTextAlignment = false;
+            this.cellTotalSeries.TextAlignment = TextAlignment.MiddleRight;
+            this.cellTotalSeries.Weight = 0.3002337767710938D;
             // 
-            // lblNp
+            // cellTotalQuantity
             // 
-            this.lblNp.Borders = BorderSide.Top;
-            this.lblNp.Font = new Font("Times New Roman", 7F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblNp.Name = "lblNp";
-            this.lblNp.Padding = new PaddingInfo(0, 2, 0, 0, 100F);
-            this.lblNp.StylePriority.UseBorders = false;
-            this.lblNp.StylePriority.UseFont = false;
-            this.lblNp.StylePriority.UsePadding = false;
-            this.lblNp.StylePriority.UseTextAlignment = false;
-            this.lblNp.TextAlignment = TextAlignment.MiddleRight;
-            this.lblNp.Weight = 0.3002337687512093D;
+            this.cellTotalQuantity.Borders = BorderSide.Top;
+            this.cellTotalQuantity.Font = new Font("Times New Roman", 7F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.cellTotalQuantity.Name = "cellTotalQuantity";
+            this.cellTotalQuantity.Padding = new PaddingInfo(0, 2, 0, 0, 100F);
+            this.cellTotalQuantity.StylePriority.UseBorders = false;
+            this.cellTotalQuantity.StylePriority.UseFont = false;
+            this.cellTotalQuantity.StylePriority.UsePadding = false;
+            this.cellTotalQuantity.StylePriority.UseTextAlignment = false;
+            this.cellTotalQuantity.TextAlignment = TextAlignment.MiddleRight;
+            this.cellTotalQuantity.Weight = 0.3002337687512093D;
             // 
-            // lblQue
+            // cellTotalPrice
             // 
-            this.lblQue.Borders = BorderSide.Top;
-            this.lblQue.Font = new Font("Times New Roman", 7F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblQue.Name = "lblQue";
-            this.lblQue.Padding = new PaddingInfo(0, 2, 0, 0, 100F);
-            this.lblQue.StylePriority.UseBorders = false;
-            this.lblQue.StylePriority.UseFont = false;
-            this.lblQue.StylePriority.UsePadding = false;
-            this.lblQue.StylePriority.UseTextAlignment = false;
-            this.lblQue.TextAlignment = TextAlignment.MiddleRight;
-            this.lblQue.Weight = 0.2401870066664386D;
+            this.cellTotalPrice.Borders = BorderSide.Top;
+            this.cellTotalPrice.Font = new Font("Times New Roman", 7F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.cellTotalPrice.Name = "cellTotalPrice";
+            this.cellTotalPrice.Padding = new PaddingInfo(0, 2, 0, 0, 100F);
+            this.cellTotalPrice.StylePriority.UseBorders = false;
+            this.cellTotalPrice.StylePriority.UseFont = false;
+            this.cellTotalPrice.StylePriority.UsePadding = false;
+            this.cellTotalPrice.StylePriority.UseTextAlignment = false;
+            this.cellTotalPrice.TextAlignment = TextAlignment.MiddleRight;
+            this.cellTotalPrice.Weight = 0.2401870066664386D;
             // 
             // cellTotalRate
             // 
@@ -769,7 +769,7 @@ namespace Sto_Move_Zarlaga
             this.PageWidth = 827;
             this.PaperKind = PaperKind.A4;
             this.Version = "15.2";
-            this.BeforePrint += new PrintEventHandler(this.XtraReport1_BeforePrint);
+            this.BeforePrint += new PrintEventHandler(this.repTotal2_BeforePrint);
             ((System.ComponentModel.ISupportInitialize)(this.tblDetail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tblHeader)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tblReleased)).EndInit();
