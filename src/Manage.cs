@@ -32,7 +32,7 @@ namespace Sto_Move_Zarlaga
         /// These names are also the keys of the tables inside ds.
         /// </summary>
         public string tMainTable = "Sto_Move_Zarlaga";
-        private string tGridLines = "Sto_Move_Line_Zarlaga";
+        private string tRelatedDoc = "Sto_Move_Line_Zarlaga";
         private string tOnAddShaardahForZarlaga = "Sto_OnAddShaardahForZarlaga";
         private string tGetShaardahForZarlaga = "Sto_GetShaardahForZarlaga";
         #endregion Variables
@@ -246,7 +246,7 @@ namespace Sto_Move_Zarlaga
             {
                 DBRes.AddParam(new SqlParameter("@data_id", SqlDbType.NVarChar, 200)).Value = full_id;
             }
-            DBRes.AddParam(new SqlParameter("@isZarlaga", SqlDbType.Bit)).Value = isDocNumSubmit1;
+            DBRes.AddParam(new SqlParameter("@isZarlaga", SqlDbType.Bit)).Value = IsDocNumSubmit;
             DBRes.Fill(ds, "Sto_Move_Content", tMainTable, CommandType.StoredProcedure);
             gcGridLines.DataSource = ds.Tables[tMainTable];
             // The previous focused row index is restored and clamped to the new row count. For
@@ -268,8 +268,8 @@ namespace Sto_Move_Zarlaga
         public void LoadAccMoveLine()
         {
             DBRes.AddParam(new SqlParameter("@data_id", SqlDbType.NVarChar, 200)).Value = full_id;
-            DBRes.Fill(ds, "select * from Acc_Moves where TypeCode = @data_id and TypeName = 'SHAARDAHZARLAGA'", tGridLines, CommandType.Text);
-            gcRelatedDoc.DataSource = ds.Tables[tGridLines];
+            DBRes.Fill(ds, "select * from Acc_Moves where TypeCode = @data_id and TypeName = 'SHAARDAHZARLAGA'", tRelatedDoc, CommandType.Text);
+            gcRelatedDoc.DataSource = ds.Tables[tRelatedDoc];
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace Sto_Move_Zarlaga
             }
         }
 
-        private bool isDocNumSubmit1
+        private bool IsDocNumSubmit
         {
             get { return isDocNumSubmit; }
             set
@@ -581,7 +581,7 @@ namespace Sto_Move_Zarlaga
                 {
                     // The confirmed flag controls the balance columns and whether change_qty can
                     // be edited.
-                    isDocNumSubmit1 = Convert.ToBoolean(dr["isConfirmed"]);
+                    IsDocNumSubmit = Convert.ToBoolean(dr["isConfirmed"]);
                 }
 
                 if (!NULL.Contains(dr["CreatedUserID"]))
@@ -963,7 +963,7 @@ namespace Sto_Move_Zarlaga
                 sqlCmd.Parameters.Add("@OutBillID", SqlDbType.Int).Value = DBNull.Value;
             }
 
-            sqlCmd.Parameters.Add("@isZarlaga", SqlDbType.Bit).Value = isDocNumSubmit1;
+            sqlCmd.Parameters.Add("@isZarlaga", SqlDbType.Bit).Value = IsDocNumSubmit;
 
             try
             {
@@ -1031,7 +1031,7 @@ namespace Sto_Move_Zarlaga
             return true;
         }
 
-        private bool CreateAccMove(SqlTransaction trn)
+        private bool RegisterBudgetPlan(SqlTransaction trn)
         {
             SqlCommand cmd = new SqlCommand("Sto_Move_Position_BudgetManageByMonth", Conn);
             cmd.CommandType = CommandType.StoredProcedure;
@@ -1241,7 +1241,7 @@ namespace Sto_Move_Zarlaga
                 }
             }
             SetProcessMsg("Төлөвлөгөө бүртгэж байна.");
-            if (!CreateAccMove(trn))
+            if (!RegisterBudgetPlan(trn))
             {
                 return;
             }
@@ -1330,7 +1330,7 @@ namespace Sto_Move_Zarlaga
 
             // For a censored warehouse with submitted quantities, lines are edited in the grid,
             // not opened.
-            if (isCensored && isDocNumSubmit1)
+            if (isCensored && IsDocNumSubmit)
             {
                 return;
             }
@@ -1503,7 +1503,7 @@ namespace Sto_Move_Zarlaga
         private void btnCreateAccMove_Click(object sender, EventArgs e)
         {
             // Accounting entries can be created only once per document.
-            if (ds.Tables[tGridLines].Rows.Count > 0)
+            if (ds.Tables[tRelatedDoc].Rows.Count > 0)
             {
                 SetOrShowErrMsg("Ажил гүйлгээ аль хэдийн үүссэн байна.");
                 return;

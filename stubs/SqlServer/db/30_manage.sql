@@ -236,7 +236,7 @@ begin
   update Sto_Move set isZarlaga = 'БАТАЛГААЖСАН' where ID = v.ID;
 end $$;
 
--- Manage.cs:1030-1037 CreateAccMove (unconfirm): returns the issued stock to the warehouse and opens the document
+-- Manage.cs:1030-1037 RegisterBudgetPlan (unconfirm): returns the issued stock to the warehouse and opens the document
 -- again
 create function sto_move_position_budgetmanagebymonth(data_id text, user_id int default null) returns void
 language plpgsql as $$
