@@ -141,7 +141,7 @@ namespace Sto_Move_Zarlaga
 
         private string tProduct = "Product";
 
-        private string real_product_name = string.Empty;
+        private string real_active_name = string.Empty;
 
         private bool is_status = true;
 
@@ -323,16 +323,16 @@ namespace Sto_Move_Zarlaga
             // series chooser. Only the form's direct children carry this handler, so focusing btok
             // or btclose reports panelControl2. panelControl2 is listed so that Save and Close do
             // not open the chooser.
-            if (this.real_product_name == "tbHelpQty" && name != "tbHelpQty" && name != "lueGroup" && name != "lueProduct" && name != "btclose" && name != "panelControl2" && name != "tbBarcode")
+            if (this.real_active_name == "tbHelpQty" && name != "tbHelpQty" && name != "lueGroup" && name != "lueProduct" && name != "btclose" && name != "panelControl2" && name != "tbBarcode")
             {
                 if (this.isHRAuto || this.isPost)
                 {
-                    this.fillProductDetune();
+                    this.fillProductSeries();
                 }
             }
             // Remembers the control just entered, so the next Enter can tell whether focus came
             // from tbHelpQty.
-            this.real_product_name = name;
+            this.real_active_name = name;
         }
 
         /// <summary>
@@ -674,16 +674,16 @@ namespace Sto_Move_Zarlaga
             base.DialogResult = DialogResult.OK;
         }
 
-        private bool check_product(string product_name, string full_code)
+        private bool check_product(string product_code, string full_name)
         {
             // Returns true whenever spIsActiveProduct finds a row, even when the messages below
             // report no balance or an inactive product. Returns false only when nothing is found.
-            // product_name is sent as @ProductCode; full_code only picks the message wording.
+            // product_code is sent as @ProductCode; full_name only picks the message wording.
             bool result = false;
             FormPlugin.DBRes.AddParam(new SqlParameter("@WarehouseCode", SqlDbType.Int)).Value = this.parent_form.bteFromWH._choosed_id;
-            if (product_name != string.Empty)
+            if (product_code != string.Empty)
             {
-                FormPlugin.DBRes.AddParam(new SqlParameter("@ProductCode", SqlDbType.NVarChar, 200)).Value = product_name;
+                FormPlugin.DBRes.AddParam(new SqlParameter("@ProductCode", SqlDbType.NVarChar, 200)).Value = product_code;
             }
             else
             {
@@ -704,30 +704,30 @@ namespace Sto_Move_Zarlaga
                 DataRow productRow = this.dsProductDetails.Tables["dtProduct"].Rows[0];
                 if (!FormPlugin.NULL.Contains(productRow["NoBalance"]))
                 {
-                    if (product_name != string.Empty)
+                    if (product_code != string.Empty)
                     {
-                        FormPlugin.SetOrShowErrMsg("-" + product_name + " кодтэй бараа  үлдэгдэлгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
+                        FormPlugin.SetOrShowErrMsg("-" + product_code + " кодтэй бараа  үлдэгдэлгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
                     }
-                    if (full_code != string.Empty)
+                    if (full_name != string.Empty)
                     {
-                        FormPlugin.SetOrShowErrMsg("-" + full_code + " нэртэй бараа үлдэгдэлгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
+                        FormPlugin.SetOrShowErrMsg("-" + full_name + " нэртэй бараа үлдэгдэлгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
                     }
                 }
                 if (!Convert.ToBoolean(productRow["IsActive"]))
                 {
-                    if (product_name != string.Empty)
+                    if (product_code != string.Empty)
                     {
-                        FormPlugin.SetOrShowErrMsg("-" + product_name + " кодтэй бараа идэвхгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
+                        FormPlugin.SetOrShowErrMsg("-" + product_code + " кодтэй бараа идэвхгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
                     }
-                    if (full_code != string.Empty)
+                    if (full_name != string.Empty)
                     {
-                        FormPlugin.SetOrShowErrMsg("-" + full_code + " нэртэй бараа идэвхгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
+                        FormPlugin.SetOrShowErrMsg("-" + full_name + " нэртэй бараа идэвхгүй байна. Боловсруулах мөр хадгалагдсангүй!!");
                     }
                 }
             }
-            else if (product_name != string.Empty)
+            else if (product_code != string.Empty)
             {
-                FormPlugin.SetOrShowErrMsg("-" + product_name + " кодтэй бараа олдсонгүй. Боловсруулах мөр хадгалагдсангүй!!");
+                FormPlugin.SetOrShowErrMsg("-" + product_code + " кодтэй бараа олдсонгүй. Боловсруулах мөр хадгалагдсангүй!!");
             }
             return result;
         }
@@ -956,7 +956,7 @@ namespace Sto_Move_Zarlaga
             }
         }
 
-        private void fillProductDetune()
+        private void fillProductSeries()
         {
             if (this.lueProduct._choosed_id == -1)
             {
@@ -1111,7 +1111,7 @@ namespace Sto_Move_Zarlaga
                     // not open a second time when focus moves later.
                     this.btok.Select();
                     this.btok.Focus();
-                    this.fillProductDetune();
+                    this.fillProductSeries();
                     return;
                 }
                 this.btok_Click(null, null);
@@ -1296,7 +1296,7 @@ namespace Sto_Move_Zarlaga
 
         private void simpleButton3_Click(object sender, EventArgs e)
         {
-            this.fillProductDetune();
+            this.fillProductSeries();
         }
 
         protected override void Dispose(bool disposing)
