@@ -1227,10 +1227,10 @@ namespace Sto_Move_Zarlaga
 
         private void tbBarcode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // The range 48–57 is Keys.D0 to Keys.D9, the top-row digit keys. For those keys the
+            // Keys.D0 to Keys.D9 are the top-row digit keys. For those keys the
             // typed character is replaced with the plain digit, whatever the active keyboard
             // layout would produce. Numeric keypad keys lie outside the range and pass unchanged.
-            if ((int)this.key_data >= 48 && (int)this.key_data <= 57)
+            if (this.key_data >= Keys.D0 && this.key_data <= Keys.D9)
             {
                 switch (this.key_data)
                 {
