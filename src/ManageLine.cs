@@ -850,8 +850,7 @@ namespace Sto_Move_Zarlaga
                 PluginForms.FAddBarcode fAddBarcode = new PluginForms.FAddBarcode();
                 fAddBarcode.Conn = this.Conn;
                 fAddBarcode.tbBarcode.Text = barcode;
-                DataTable productTable = new DataTable();
-                productTable = this.lueGroup.ds.Tables[0].Copy();
+                DataTable productTable = this.lueGroup.ds.Tables[0].Copy();
                 fAddBarcode.lueProductCode.Properties.DataSource = productTable;
                 fAddBarcode.lueProductName.Properties.DataSource = productTable;
                 if (fAddBarcode.ShowDialog() == DialogResult.OK)
